@@ -1,0 +1,159 @@
+using UnityEngine;
+
+/// <summary>
+/// One obstacle column. Start shows exactly one of the six cloud children, picked at random, and
+/// moves bum onto it.
+/// </summary>
+public class Pipe : MonoBehaviour {
+	
+	public GameObject could1;
+	public GameObject could2;
+	public GameObject could3;
+	public GameObject could4;
+	public GameObject could5;
+	public GameObject could6;
+
+	public GameObject bum;
+
+	private float goNum;
+	
+	private float Speed = 0.6753566f;
+	
+	void Start () {
+		// The range 0.1 to 6.1 splits into six one-unit bands, one per cloud. The last band
+		// includes 6.1, so every draw shows exactly one cloud. For example, 2.5 shows could3.
+		goNum = Random.Range (0.1f, 6.1f);
+
+		if (goNum >= 0.1f && goNum < 1.1f) {
+			could1.SetActive(true);
+			bum.transform.position = could1.transform.position;
+		}
+
+		if (goNum >= 1.1f && goNum < 2.1f) {
+			could2.SetActive(true);
+			bum.transform.position = could2.transform.position;
+		}
+
+		if (goNum >= 2.1f && goNum < 3.1) {
+			could3.SetActive(true);
+			bum.transform.position = could3.transform.position;
+		}
+		if (goNum >= 3.1f && goNum < 4.1) {
+			could4.SetActive(true);
+			bum.transform.position = could4.transform.position;
+		}
+
+		if (goNum >= 4.1f && goNum < 5.1) {
+			could5.SetActive(true);
+			bum.transform.position = could5.transform.position;
+		}
+
+		if (goNum >= 5.1f && goNum <= 6.1) {
+			could6.SetActive(true);
+			bum.transform.position = could6.transform.position;
+		}
+	}
+
+	void Update () {
+		// Disabling stops later Updates, but the rest of this frame still runs, including the move
+		// below.
+		if (GameController.GameOver)
+			enabled = false;
+		
+		transform.Translate (-Speed * Time.deltaTime, 0, 0);
+		
+		// Past x = -2 the column is off-screen, so it is removed. This keeps the generator's
+		// clones from piling up.
+		if (transform.position.x < -2.0f) 
+			Destroy (gameObject);
+
+		if (dd.ponyDie) {
+			could1.SetActive(false);
+			could2.SetActive(false);
+			could3.SetActive(false);
+			bum.SetActive(true);
+		}
+
+		//destroy clouds & attack
+		if (dd.destroyAllCoulds) {
+			// Starts a 2-second countdown. While it runs the colliders stay off, and once it drops
+			// below zero the object is destroyed.
+			dd.timeToDestroyAllClouds = 2.0f;
+			bum.SetActive (true);
+
+			if(goNum == 1.0f) {
+				bum.transform.position = could1.transform.position;
+			}
+
+			if(goNum == 2.0f) {
+				bum.transform.position = could2.transform.position;
+			}
+
+			if(goNum == 3.0f) {
+				bum.transform.position = could3.transform.position;
+			}
+
+			if(goNum == 4.0f) {
+				bum.transform.position = could4.transform.position;
+			}
+
+			if(goNum == 5.0f) {
+				bum.transform.position = could5.transform.position;
+			}
+
+			if(goNum == 6.0f) {
+				bum.transform.position = could6.transform.position;
+			}
+
+			could1.SetActive(false);
+			could2.SetActive(false);
+			could3.SetActive(false);
+			could4.SetActive(false);
+			could5.SetActive(false);
+			could6.SetActive(false);
+
+			dd.destroyAllCoulds = true;
+			dd.updateLife--;
+			PlayerPrefs.SetInt ("updateLife", dd.updateLife);
+			dd.destroyAllCoulds = false;
+
+		}
+
+		// For the whole countdown, the collider on this object and on every cloud stays disabled.
+		if (dd.timeToDestroyAllClouds > 0.0f) {
+			dd.timeToDestroyAllClouds -= 1.0f * Time.deltaTime;
+			collider.enabled = false;
+			could1.collider.enabled = false;
+			could2.collider.enabled = false;
+			could3.collider.enabled = false;
+			could4.collider.enabled = false;
+			could5.collider.enabled = false;
+			could6.collider.enabled = false;
+		}
+
+		// Zeroing the countdown after the destroy keeps this branch from firing again.
+		if (dd.timeToDestroyAllClouds < 0.0f) {
+			Destroy(gameObject);
+			dd.timeToDestroyAllClouds = 0.0f;
+		}
+
+
+		//activation of caums in alternative mode-------------------------
+
+		if (dd.alternativeDestroyerTimer > 0.0f || dd.fastMotion > 0.0f) {
+			could1.SetActive(false);
+			could2.SetActive(false);
+			could3.SetActive(false);
+			could4.SetActive(false);
+			could5.SetActive(false);
+			could6.SetActive(false);
+			bum.SetActive(true);
+		}
+
+
+	}
+	
+	void FixedUpdate () {
+
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class ScoresController : MonoBehaviour {
+
+	public SpriteRenderer FirstLetter;
+	public SpriteRenderer SecondLetter;
+	public Sprite[] Numbers;
+
+	/// <summary>
+	/// Shows or hides both digit sprites together.
+	/// </summary>
+	public void SetVisible (bool value) {
+		FirstLetter.enabled = value;
+		SecondLetter.enabled = value;
+	}
+	
+	public void SetScores (int scores) {
+
+	}
+
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+/// <summary>
+/// Redraws the coin label every physics step from the last bell award.
+/// </summary>
+public class bellCoinRanger : MonoBehaviour {
+
+	void FixedUpdate () {
+		TextMesh textMesh = (TextMesh)gameObject.GetComponent( typeof(TextMesh) );
+		// This one object shows the amount as a loss.
+		if (gameObject.name == "+50$could") {
+			textMesh.text = "-" + dd.setBellCoins + "$";
+		} else {
+			textMesh.text = "+" + dd.setBellCoins + "$";
+		}
+	}
+}

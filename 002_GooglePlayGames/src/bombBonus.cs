@@ -1,0 +1,33 @@
+using UnityEngine;
+
+/// <summary>
+/// Bomb pickup: counts toward leafsCollected and starts alternativeDestroyer for 1.5 seconds.
+/// </summary>
+public class bombBonus : MonoBehaviour {
+
+	public GameObject blumObj;
+
+	void Start(){
+		gameObject.transform.position += new Vector3 (Random.Range(-0.2012f,0.2014f),Random.Range(-0.2f, 0.5f), 0f);
+		transform.rotation = Quaternion.Euler(0f, 0f,Random.Range(0, 360));
+	}
+	void Update() {
+		if (dd.trackBonus) {
+			gameObject.transform.position += new Vector3 (dd.trackingSpeed, 0f, 0f);
+		}
+	}
+	void FixedUpdate () {
+		transform.Rotate(0, 0, 3);
+	}
+	void OnTriggerEnter2D(Collider2D col) {
+		if (col.gameObject.tag == "Player") {
+			dd.leafsCollected++;
+			PlayerPrefs.SetFloat("leafsCollected",dd.leafsCollected);
+			blumObj.SetActive(true);
+			Destroy (gameObject);
+			// Set after Destroy, which is deferred to frame end, so these lines still run.
+			dd.alternativeDestroyer = true;
+			dd.alternativeDestroyerTimer = 1.5f;
+		}
+	}
+}

@@ -1,0 +1,90 @@
+using UnityEngine;
+
+public class bonusSpawner : MonoBehaviour {
+
+	public GameObject lbUI;
+	public GameObject sbUI;
+	public GameObject cbUI;
+
+	public float timeToAction;
+
+	public GameObject coinsBonus;
+	public GameObject scoreBonus;
+	public GameObject lifesBonus;
+
+	private float randomBonus;
+
+	void Start () {
+
+		// The first bonus comes 8.6 to 68.8 seconds in. The countdown only runs once the game has
+		// started.
+		timeToAction = Random.Range (8.6f, 68.8f);
+
+	}
+
+	void FixedUpdate () {
+
+		// While dd.spawnBonus is set the countdown pauses. Any script that sets it also triggers a
+		// spawn below.
+		if (!dd.spawnBonus && GameController.GameStarted) {
+			if (timeToAction > 0.0f) {
+				timeToAction -= 1.0f * Time.deltaTime;
+			} else {
+				dd.spawnBonus = true;
+			}
+		}
+
+		if (dd.spawnBonus) {
+
+			// Three one-unit bands pick coins, score, then life. The last band includes 3.1.
+			randomBonus = Random.Range (0.1f, 3.1f);
+
+			if(randomBonus >= 0.1f && randomBonus < 1.1f) {
+				GameObject prefab = this.coinsBonus;
+				Vector3 instantiatePosition = new Vector3(4.0f, Random.Range(-0.6f, 1.1f), 0);
+				// The spawner moves to the spawn point as well, and the clone takes the spawner's
+				// rotation.
+				this.gameObject.transform.position = instantiatePosition;
+				GameObject clone = (GameObject)GameObject.Instantiate(prefab, instantiatePosition, this.gameObject.transform.rotation);
+			}
+
+			if(randomBonus >= 1.1f && randomBonus < 2.1f) {
+				GameObject prefab = this.scoreBonus;
+				Vector3 instantiatePosition = new Vector3(4.0f, Random.Range(-0.6f, 1.1f), 0);
+				this.gameObject.transform.position = instantiatePosition;
+				GameObject clone = (GameObject)GameObject.Instantiate(prefab, instantiatePosition, this.gameObject.transform.rotation);
+			}
+
+			if(randomBonus >= 2.1f && randomBonus <= 3.1f) {
+				GameObject prefab = this.lifesBonus;
+				Vector3 instantiatePosition = new Vector3(4.0f, Random.Range(-0.6f, 1.1f), 0);
+				this.gameObject.transform.position = instantiatePosition;
+				GameObject clone = (GameObject)GameObject.Instantiate(prefab, instantiatePosition, this.gameObject.transform.rotation);
+			}
+
+			// The new delay is set before the flag clears, so the countdown restarts on the next
+			// step.
+			timeToAction = Random.Range (8.6f, 68.8f);
+			dd.spawnBonus = false;
+		}
+
+		// The UI icons mirror the bonus flags every physics step.
+		if (dd.coinsX2) {
+			cbUI.SetActive (true);
+		} else {
+			cbUI.SetActive(false);
+		}
+
+		if (dd.scoreX2) {
+			sbUI.SetActive (true);
+		} else {
+			sbUI.SetActive (false);
+		}
+
+		if (dd.lifePl1) {
+			lbUI.SetActive (true);
+		} else {
+			lbUI.SetActive(false);
+		}
+	}
+}

@@ -1,0 +1,43 @@
+using UnityEngine;
+
+public class coinsBonus : MonoBehaviour {
+
+	public float moveSpeed = 0.65f;
+	private float timeTodie = 10.0f;
+
+	void Start () {
+		// Scatters up to ±0.8 horizontally around the spawn point.
+		gameObject.transform.position += new Vector3 (Random.Range (-0.8012f, 0.8014f), Random.Range (-0.501f, 0.999901f), 0);
+	}
+
+	void OnTriggerEnter2D(Collider2D col) {
+
+		if (col.gameObject.tag == "Player") {
+			dd.coinsX2 = true;
+			Destroy (gameObject);
+		}
+
+	}
+
+	/// <summary>
+	/// Despawns after 10 s in any case. Drift stops on dd.ponyDie, but tracking does not.
+	/// </summary>
+	void Update () {
+
+		if (!dd.ponyDie) {
+			gameObject.transform.position -= new Vector3(moveSpeed * Time.deltaTime, 0, 0);
+		}
+
+		//track---------------
+		if (dd.trackBonus) {
+			gameObject.transform.position += new Vector3(dd.trackingSpeed, 0, 0);
+		}
+
+		if (timeTodie > 0.0f) {
+			timeTodie -= 1.0f * Time.deltaTime;
+		} else {
+			Destroy(gameObject);
+		}
+
+	}
+}
