@@ -75,6 +75,7 @@ public class GameController : MonoBehaviour {
 		Record = PlayerPrefs.GetInt("Record", 0);
 		Scores = 0;
 		GameOver = false;
+		GameStarted = false;
 		// GameObject.Find only sees active objects. If no active object is named ReadyScreen, this
 		// returns null and the next line throws.
 		var readyScreen = GameObject.Find("ReadyScreen");
@@ -903,6 +904,8 @@ public class GameController : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
+		// The first tap on the ready screen starts the run.
+		if (!GameStarted && Input.GetButtonDown ("Fire1")) StartGame ();
 		// Scores is public static and can be changed from any script, so it is pushed to the
 		// display every frame rather than only when it changes.
 		MainScores.SetScores(Scores);

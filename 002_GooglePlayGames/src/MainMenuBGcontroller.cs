@@ -36,15 +36,15 @@ public class MainMenuBGcontroller : MonoBehaviour {
 
 				// Each language flag is checked in turn. If several are set, the last one checked
 				// wins.
-				if (dd.ru) {
+				if (dd.RussianLanguage) {
 					tmmm.text = "Нужно больше снежинок!";
 				}
 				
-				if(dd.en) {
+				if(dd.EnglishLanguage) {
 					tmmm.text = "Need more snowflakes!";
 				}
 				
-				if(dd.fr) {
+				if(dd.FrenchLanguage) {
 					tmmm.text = "Besoin de plus flocons!";
 				}
 
@@ -60,7 +60,7 @@ public class MainMenuBGcontroller : MonoBehaviour {
 					tmmm.text = "Fulgi de zăpadă mic!";
 				}
 
-				if(dd.ua) {
+				if(dd.UkrainianLanguage) {
 					tmmm.text = "Потрібно більше сніжинок!";
 				}
 
@@ -78,15 +78,15 @@ public class MainMenuBGcontroller : MonoBehaviour {
 
 				TextMesh tmm = (TextMesh) snowfText.GetComponent(typeof(TextMesh));
 
-				if (dd.ru) {
+				if (dd.RussianLanguage) {
 					tmm.text = "Готово!";
 				}
 				
-				if(dd.en) {
+				if(dd.EnglishLanguage) {
 					tmm.text = "Ready!";
 				}
 				
-				if(dd.fr) {
+				if(dd.FrenchLanguage) {
 					tmm.text = "Prêt!";
 				}
 				
@@ -102,7 +102,7 @@ public class MainMenuBGcontroller : MonoBehaviour {
 					tmm.text = "Gata!";
 				}
 				
-				if(dd.ua) {
+				if(dd.UkrainianLanguage) {
 					tmm.text = "Готово!";
 				}
 			}

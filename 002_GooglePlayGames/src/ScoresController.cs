@@ -15,7 +15,8 @@ public class ScoresController : MonoBehaviour {
 	}
 	
 	public void SetScores (int scores) {
-
+		FirstLetter.sprite = Numbers[scores / 10 % 10];
+		SecondLetter.sprite = Numbers[scores % 10];
 	}
 
 }

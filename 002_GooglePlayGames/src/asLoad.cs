@@ -26,18 +26,18 @@ public class asLoad : MonoBehaviour {
 		loadTextStyle.fontSize = Screen.width/16;
 		//Styling--------------------------
 
-		if (dd.en) {
+		if (dd.EnglishLanguage) {
 
 			// The box top sits at height/1.2207, about 82% down the screen. A 1080 px screen gives
 			// y ≈ 885.
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "loading", loadTextStyle);
 		}
 
-		if(dd.ru) {
+		if(dd.RussianLanguage) {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "загрузка", loadTextStyle);
 		}
 
-		if(dd.fr) {
+		if(dd.FrenchLanguage) {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "сhargement", loadTextStyle);
 		}
 		
@@ -54,7 +54,7 @@ public class asLoad : MonoBehaviour {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "încărcare", loadTextStyle);
 		}
 		
-		if(dd.ua) {
+		if(dd.UkrainianLanguage) {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "завантаження", loadTextStyle);
 		}
 	}

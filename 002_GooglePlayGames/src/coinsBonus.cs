@@ -41,3 +41,33 @@ public class coinsBonus : MonoBehaviour {
 
 	}
 }
+
+/// <summary>
+/// Score x2 pickup: moves and expires as coinsBonus does, and sets dd.scoreX2 instead.
+/// </summary>
+public class scoresBonus : coinsBonus {
+
+	void OnTriggerEnter2D(Collider2D col) {
+
+		if (col.gameObject.tag == "Player") {
+			dd.scoreX2 = true;
+			Destroy (gameObject);
+		}
+
+	}
+}
+
+/// <summary>
+/// Extra life pickup: moves and expires as coinsBonus does, and sets dd.lifePl1 instead.
+/// </summary>
+public class lifeBonus : coinsBonus {
+
+	void OnTriggerEnter2D(Collider2D col) {
+
+		if (col.gameObject.tag == "Player") {
+			dd.lifePl1 = true;
+			Destroy (gameObject);
+		}
+
+	}
+}

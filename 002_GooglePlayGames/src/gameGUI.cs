@@ -77,6 +77,66 @@ public partial class gameGUI : MonoBehaviour {
         sendScore = false;
         showAllertLB = false;
     }
+
+    /// <summary>
+    /// The menu's buttons, hidden while a character slides. A character whose ponyACTn is 0 is
+    /// locked (character 1 never is) and shows its price in place of the play button.
+    /// </summary>
+    void OnGUI () {
+        if (!dd.hideButttons) {
+            float w = Screen.width;
+            float y = Screen.height / 2 + w / 4;
+            GUI.Box (new Rect (0, w / 32, w, w / 10), Word ("монеты: ", "монети: ", "coin: ") + dd.ponyCoins, spCoinText);
+            if (GUI.Button (new Rect (0, Screen.height / 2, w / 5, w / 5), "<", spPreButton)) {
+                dd.ponyNum--;
+                dd.menuSlideRight = true;
+                dd.hideButttons = true;
+            }
+            if (GUI.Button (new Rect (w - w / 5, Screen.height / 2, w / 5, w / 5), ">", spNextButton)) {
+                dd.ponyNum++;
+                dd.menuSlideRight = true;
+                dd.hideButttons = true;
+            }
+            System.Reflection.FieldInfo unlocked = typeof(dd).GetField ("ponyACT" + dd.ponyNum);
+            if (unlocked != null && (float)unlocked.GetValue (null) == 0.0f) {
+                float price = (float)GetType ().GetField ("pony" + dd.ponyNum + "Price").GetValue (this);
+                if (GUI.Button (new Rect (w / 4, y, w / 2, w / 6), Word ("открыть за ", "відкрити за ", "unlock for ") + price, lockUnlockButton) && dd.ponyCoins >= price) {
+                    dd.ponyCoins -= price;
+                    unlocked.SetValue (null, 1.0f);
+                    PlayerPrefs.SetFloat ("ponyCoins", dd.ponyCoins);
+                    PlayerPrefs.SetFloat ("ponyACT" + dd.ponyNum, 1.0f);
+                }
+            } else if (GUI.Button (new Rect (w / 4, y, w / 2, w / 6), Word ("играть", "грати", "play"), playButton)) {
+                dd.gameStartInMenu = true;
+                dd.hideButttons = true;
+            }
+            if (GUI.Button (new Rect (w / 4, y + w / 6, w / 2, w / 8), Word ("рекорды", "рекорди", "leaderboard"), leaderBoardsButton)) {
+                if (!Social.localUser.authenticated) {
+                    Social.localUser.Authenticate ((bool success) => {});
+                }
+                sendScore = true;
+            }
+            if (GUI.Button (new Rect (w / 4, y + w / 6 + w / 8, w / 2, w / 8), Word ("снежинки", "сніжинки", "snowflakes"), snowflakeButton)) {
+                dd.menuWindowActive = !dd.menuWindowActive;
+            }
+            if (GUI.Button (new Rect (w / 4, y + w / 6 + w / 4, w / 2, w / 8), Word ("выход", "вихід", "exit"), exitButton)) {
+                Application.Quit ();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Picks a menu word for the device language: Russian, Ukrainian, else English.
+    /// </summary>
+    string Word (string ru, string ua, string en) {
+        if (dd.RussianLanguage) {
+            return ru;
+        } else if (dd.UkrainianLanguage) {
+            return ua;
+        } else {
+            return en;
+        }
+    }
 	
     
 }

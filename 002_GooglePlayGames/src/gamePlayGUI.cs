@@ -116,7 +116,7 @@ public class gamePlayGUI : MonoBehaviour
 		
 						// These five languages share the English bar label; only ru and ua have
 						// their own.
-						if (dd.en || dd.fr || dd.chehia || dd.turke || dd.ruminia) {
+						if (dd.EnglishLanguage || dd.FrenchLanguage || dd.chehia || dd.turke || dd.ruminia) {
 			
 								// The rect's width is the timer itself, so the bar shrinks from
 								// the right as time runs out. A negative timer gives a negative
@@ -124,12 +124,12 @@ public class gamePlayGUI : MonoBehaviour
 								GUI.Box (new Rect (0, Screen.height - (Screen.width / 10), dd.gamingTimer, Screen.width / 10), "time out", timerBonusGame);
 			
 						}
-						if (dd.ru) {
+						if (dd.RussianLanguage) {
 			
 								GUI.Box (new Rect (0, Screen.height - (Screen.width / 10), dd.gamingTimer, Screen.width / 10), "время на исходе", timerBonusGame);
 			
 						}
-						if (dd.ua) {
+						if (dd.UkrainianLanguage) {
 			
 								GUI.Box (new Rect (0, Screen.height - (Screen.width / 10), dd.gamingTimer, Screen.width / 10), "залишок часу", timerBonusGame);
 			
@@ -138,7 +138,7 @@ public class gamePlayGUI : MonoBehaviour
 
 				// en 
 	
-				if (dd.en) {
+				if (dd.EnglishLanguage) {
 		
 						if (!dd.ponyDie) {
 				
@@ -232,7 +232,7 @@ public class gamePlayGUI : MonoBehaviour
 
 
 				// ru
-				if (dd.ru) {
+				if (dd.RussianLanguage) {
 		
 						if (!dd.ponyDie) {
 				
@@ -297,7 +297,7 @@ public class gamePlayGUI : MonoBehaviour
 
 
 				// fr
-				if (dd.fr) {
+				if (dd.FrenchLanguage) {
 		
 						if (!dd.ponyDie) {
 				
@@ -543,7 +543,7 @@ public class gamePlayGUI : MonoBehaviour
 						}
 				}
 				// ua
-				if (dd.ua) {
+				if (dd.UkrainianLanguage) {
 		
 						if (!dd.ponyDie) {
 				
