@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -9,11 +11,13 @@ using Xunit;
 /// <summary>Starts a scene as the example builds it, with fresh PlayerPrefs and static state, and plays it.</summary>
 public static class Play
 {
+	static readonly Dictionary<FieldInfo, object> initial = typeof(dd).GetFields(BindingFlags.Public | BindingFlags.Static).ToDictionary(f => f, f => f.GetValue(null));
+
 	public static void Scene(int scene, SystemLanguage language = SystemLanguage.English, Action prefs = null)
 	{
 		PlayerPrefs.path = Path.GetTempFileName();
 		prefs?.Invoke();
-		typeof(dd).TypeInitializer.Invoke(null, null);
+		foreach (var field in initial) field.Key.SetValue(null, field.Value);
 		GameController.GameStarted = false;
 		Time.timeScale = 1;
 		Engine.quit = false;
