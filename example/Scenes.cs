@@ -30,27 +30,20 @@ public static class Scenes
 		var menu = Make("gameGUI").AddComponent<gameGUI>();
 		for (int i = 2; i <= 27; i++) Set(menu, "pony" + i + "Price", 50f * i);
 		var background = Make("MainMenuBGcontroller").AddComponent<MainMenuBGcontroller>();
-		background.menuWinterActive = Make("snowflakeWindow", 0, 0.6f, active: false);
+		// The window slides in from the left the first time it opens.
+		background.menuWinterActive = Make("snowflakeWindow", -1.8f, 0, active: false);
+		background.menuWinterActive.AddComponent<cmnIN>();
 		background.numOfSnowflake = Text("numOfSnowflake", "", 0, 0.1f, background.menuWinterActive);
 		background.snowfText = Text("snowfText", "", 0, -0.1f, background.menuWinterActive);
 		background.summerBG = Make("summerBG");
 		background.winterBG = Make("winterBG");
 	}
 
-	/// <summary>The two slide pairs are the same under other names: odd characters take one, even ones the other.</summary>
 	static GameObject MenuPony(int i)
 	{
 		var pony = Box(Make("pony" + i), 0.4f, 0.4f);
-		if (i % 2 == 1)
-		{
-			pony.AddComponent<mnIN>();
-			pony.AddComponent<mnOUT>();
-		}
-		else
-		{
-			pony.AddComponent<cmnIN>();
-			pony.AddComponent<cmnOUT>();
-		}
+		pony.AddComponent<mnIN>();
+		pony.AddComponent<mnOUT>();
 		return pony;
 	}
 

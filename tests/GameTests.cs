@@ -212,6 +212,9 @@ public class GameTests
 		Engine.objects.First(o => o.name == "gold" && o.transform.parent == column.transform).transform.position = Bird.transform.position;
 		Engine.Frame();
 		Assert.Equal(7, dd.ponyCoins);
+		Assert.True(dd.trackCoin);
+		Engine.Frame();
+		Assert.False(dd.trackCoin);
 
 		dd.timeTorefCoins = 0.01f;
 		Engine.Frames(3);
