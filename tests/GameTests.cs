@@ -9,6 +9,7 @@ public class GameTests
 {
 	static GameObject Bird => Play.Find("Bird");
 	static string Digits(string name) { var d = Play.Find(name).GetComponent<ScoresController>(); return d.FirstLetter.sprite.name + d.SecondLetter.sprite.name; }
+	static void Fly(int frames) { for (int i = 1; i <= frames; i++) Engine.Frame(tap: i % 30 == 0); }
 	static T Spawner<T>() where T : Component => Engine.objects.Select(o => o.GetComponent<T>()).First(c => c != null);
 
 	[Fact]
@@ -129,7 +130,7 @@ public class GameTests
 		Assert.False(GameController.GameOver);
 		Assert.False(dd.lifePl1);
 		Assert.DoesNotContain(Engine.objects, o => o.tag == "Obstacle" && o.activeInHierarchy);
-		Engine.Frames(110);
+		Fly(110);
 		Assert.DoesNotContain(Engine.objects, o => o.name == "Pipe(Clone)" && o.transform.position.x > 2);
 		Play.Column(cloud: true);
 		Assert.True(GameController.GameOver);
@@ -140,10 +141,25 @@ public class GameTests
 	{
 		Play.Scene(3, prefs: () => PlayerPrefs.SetInt("updateLife", 2));
 		Engine.Frame(tap: true);
+		var pipe = Play.Find("GameController").GetComponent<PipeGenerator>().PipePrefab;
+		var others = new[] { 1.0f, 2.0f }.Select(x => (GameObject)Object.Instantiate(pipe, new Vector3(x, 0, 0), Quaternion.identity)).ToList();
 		Play.Column(cloud: true);
 		Assert.False(GameController.GameOver);
 		Assert.True(Play.Find("deadPartical").activeSelf);
 		Assert.Equal(1, PlayerPrefs.GetInt("updateLife"));
+		Engine.Frame();
+		Assert.DoesNotContain(Engine.objects, o => o.tag == "Obstacle" && o.activeInHierarchy);
+		Fly(90);
+		Assert.All(others, o => Assert.Contains(o, Engine.objects));
+		Fly(20);
+		Assert.All(others, o => Assert.DoesNotContain(o, Engine.objects));
+
+		Play.Column(cloud: true);
+		Engine.Frames(10);
+		Application.LoadLevel(3);
+		Engine.Frame(tap: true);
+		Play.Column(cloud: true);
+		Assert.True(GameController.GameOver);
 	}
 
 	[Fact]

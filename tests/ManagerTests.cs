@@ -61,6 +61,11 @@ public class ManagerTests
 		dd.fastMotion = 1;
 		Engine.Frame();
 		Assert.Equal(3, Time.timeScale);
+		dd.slowMotion = 0.1f;
+		Engine.Frames(40);
+		Assert.Equal(0.4f, Time.timeScale);
+		Engine.Frames(20);
+		Assert.Equal(1, Time.timeScale);
 	}
 
 	[Theory]

@@ -74,6 +74,16 @@ public class MenuTests
 		Assert.True(Social.localUser.authenticated);
 		Assert.Equal(12, PlayGamesPlatform.Instance.best[dd.gpsLeaderBoardsCode]);
 		Assert.Contains("12", PlayGamesPlatform.Instance.shown);
+
+		PlayGamesPlatform.Instance.holdReplies = true;
+		Play.Click("leaderboard");
+		Engine.Frames(3);
+		PlayGamesPlatform.Instance.holdReplies = false;
+		Assert.Single(PlayGamesPlatform.Instance.heldReplies);
+		PlayGamesPlatform.Instance.heldReplies[0]();
+		PlayGamesPlatform.Instance.heldReplies.Clear();
+		Engine.Frame();
+		Assert.NotNull(PlayGamesPlatform.Instance.shown);
 	}
 
 	[Fact]

@@ -242,6 +242,7 @@ public class dd : MonoBehaviour
 		bonusRefTine = true;
 		spawnBonus = false;
 		destroyAllCoulds = false;
+		timeToDestroyAllClouds = 0.0f;
 		haveNoDead = 0.0f;
 		ponyDie = false;
 		coinsX2 = false;
@@ -334,10 +335,16 @@ public class dd : MonoBehaviour
 			alternativeDestroyerTimer = 0.0f;
 			alternativeDestroyer = false;
 		}
-		// Only one effect controls timeScale at a time. Fast motion is processed only while
-		// slowMotion is 0, and slow motion only while fastMotion is 0. If both are 0, timeScale
+		// The clouds' burst countdown, started by a Pipe, runs down once a frame here.
+		if(timeToDestroyAllClouds > 0.0f) {
+			timeToDestroyAllClouds -= 1.0f * Time.deltaTime;
+		}else{
+			timeToDestroyAllClouds = 0.0f;
+		}
+		// Only one effect controls timeScale at a time. Fast motion goes first: slow motion is
+		// processed only once fastMotion is 0, and waits while it runs. If both are 0, timeScale
 		// ends the frame at 1.
-		if(slowMotion == 0.0f) {
+		if(slowMotion == 0.0f || fastMotion != 0.0f) {
 			if(fastMotion > 0.0f) {
 				// Time.deltaTime is already scaled by 3 here, so the drain is 1.5 per real second.
 				// A fastMotion of 3 lasts 2 real seconds.
@@ -434,10 +441,12 @@ public class dd : MonoBehaviour
 				if(snowFlakes < 35.0f) {
 					GameObject gameObject7 = snowflakeOBJ;
 					Vector3 vector = new Vector3(4.0f, Random.Range(-0.6f, 1.1f), 0f);
-					// This moves the manager itself to the snowflake point. Characters and sounds
-					// instantiated afterwards at this transform appear there too.
+					// The manager goes to the snowflake point for the spawn and back, so characters and
+					// sounds instantiated afterwards at this transform appear where they did before.
+					Vector3 home = base.transform.position;
 					base.transform.position = vector;
 					GameObject gameObject8 = (GameObject)Instantiate(gameObject7, vector, base.transform.rotation);
+					base.transform.position = home;
 				}else{
 					snowflakeBonus.SetActive(false);
 				}

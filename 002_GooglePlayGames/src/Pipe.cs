@@ -71,13 +71,16 @@ public class Pipe : MonoBehaviour {
 			could1.SetActive(false);
 			could2.SetActive(false);
 			could3.SetActive(false);
+			could4.SetActive(false);
+			could5.SetActive(false);
+			could6.SetActive(false);
 			bum.SetActive(true);
 		}
 
 		//destroy clouds & attack
 		if (dd.destroyAllCoulds) {
-			// Starts a 2-second countdown. While it runs the colliders stay off, and once it drops
-			// below zero the object is destroyed.
+			// Starts a 2-second countdown, which dd counts down. While it runs every column's clouds
+			// burst and its colliders stay off, and when it ends every such column is destroyed.
 			dd.timeToDestroyAllClouds = 2.0f;
 			bum.SetActive (true);
 
@@ -119,9 +122,10 @@ public class Pipe : MonoBehaviour {
 
 		}
 
-		// For the whole countdown, the collider on this object and on every cloud stays disabled.
+		// For the whole countdown, the collider on this object and on every cloud stays disabled,
+		// and the column is destroyed when the countdown ends.
 		if (dd.timeToDestroyAllClouds > 0.0f) {
-			dd.timeToDestroyAllClouds -= 1.0f * Time.deltaTime;
+			Destroy (gameObject, dd.timeToDestroyAllClouds);
 			collider.enabled = false;
 			could1.collider.enabled = false;
 			could2.collider.enabled = false;
@@ -140,7 +144,7 @@ public class Pipe : MonoBehaviour {
 
 		//activation of caums in alternative mode-------------------------
 
-		if (dd.alternativeDestroyerTimer > 0.0f || dd.fastMotion > 0.0f) {
+		if (dd.alternativeDestroyerTimer > 0.0f || dd.fastMotion > 0.0f || dd.timeToDestroyAllClouds > 0.0f) {
 			could1.SetActive(false);
 			could2.SetActive(false);
 			could3.SetActive(false);

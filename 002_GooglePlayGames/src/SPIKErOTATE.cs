@@ -10,7 +10,7 @@ public class SPIKErOTATE : MonoBehaviour {
 
 	void Start () {
 
-		randomZ = Random.Range (1, 2);
+		randomZ = Random.Range (1, 3);
 		randomElse = Random.Range (13, 17375);
 
 		if (randomZ == 1.0) {

@@ -10,9 +10,10 @@ public partial class gameGUI : MonoBehaviour {
 
 		if (Social.localUser.authenticated) { // dacă util este logat
 			
-			// The report is asynchronous. The flag is cleared only in the callback, so until it
-			// fires a new report is sent on every frame.
+			// The report is asynchronous. The flag is cleared as it goes out, so one report is sent
+			// for each request while the reply is on its way.
 			if (sendScore) { // trimit scorul
+				sendScore = false;
 				Social.ReportScore(GameController.Record, dd.gpsLeaderBoardsCode, (bool success) => {
 					sendScore = false;
 					showLeaderBoadr = true;

@@ -14,6 +14,9 @@ namespace GooglePlayGames
 		public readonly Dictionary<string, long> best = new Dictionary<string, long>();
 		/// <summary>The leaderboard that ShowLeaderboardUI put on screen, as text; null once read.</summary>
 		public string shown;
+		/// <summary>Set by a test's own call: a report's reply then waits in heldReplies, as on a slow network.</summary>
+		public bool holdReplies;
+		public readonly List<Action> heldReplies = new List<Action>();
 		readonly LocalUser user = new LocalUser();
 
 		public static PlayGamesPlatform Activate()
@@ -27,7 +30,8 @@ namespace GooglePlayGames
 		public void ReportScore(long score, string board, Action<bool> callback)
 		{
 			if (!best.TryGetValue(board, out var was) || score > was) best[board] = score;
-			callback(true);
+			if (holdReplies) heldReplies.Add(() => callback(true));
+			else callback(true);
 		}
 
 		public void ShowLeaderboardUI(string board) =>
