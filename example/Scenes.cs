@@ -25,7 +25,7 @@ public static class Scenes
 
 	static void Menu()
 	{
-		// dd stands left of the origin, so that each character it spawns slides in.
+		// GameManager stands left of the origin, so that each character it spawns slides in.
 		Manager(-1.8f, MenuPony, null, null);
 		var menu = Make("gameGUI").AddComponent<gameGUI>();
 		for (int i = 2; i <= 27; i++) Set(menu, "pony" + i + "Price", 50f * i);
@@ -155,10 +155,10 @@ public static class Scenes
 		return Engine.Prefab(pickup);
 	}
 
-	/// <summary>dd, which every scene has, with its overlay, sounds, characters, enemy and snowflakes.</summary>
+	/// <summary>GameManager, which every scene has, with its overlay, sounds, characters, enemy and snowflakes.</summary>
 	static void Manager(float x, Func<int, GameObject> pony, GameObject birdOFWar, GameObject snowflakeBonus)
 	{
-		var manager = Make("dd", x, 0).AddComponent<dd>();
+		var manager = Make("GameManager", x, 0).AddComponent<GameManager>();
 		manager.freezeObj = Text("freeze", "freeze", 0, 0.25f, active: false);
 		manager.coinSound = Sound("coin");
 		manager.wingSound = Sound("wing");

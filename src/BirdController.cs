@@ -13,11 +13,11 @@ public class BirdController : MonoBehaviour
 	{	
 		// While fastMotion is positive the bird is kinematic with no gravity, and it stays
 		// kinematic until the next Wing call.
-		if (dd.fastMotion > 0) {
+		if (GameManager.fastMotion > 0) {
 			GetComponent<Rigidbody2D>().gravityScale = 0 ;
 			rigidbody2D.isKinematic = true;// means not work physics 
 		}
-		else if(dd.fastMotion==0 ){ GetComponent<Rigidbody2D>().gravityScale = 0.5f ;}
+		else if(GameManager.fastMotion==0 ){ GetComponent<Rigidbody2D>().gravityScale = 0.5f ;}
 
 
 		if (Input.GetButtonDown ("Fire1"))  //If user touch
@@ -30,16 +30,16 @@ public class BirdController : MonoBehaviour
 		if(this.gameObject.transform.position.y >= 1.25f || this.gameObject.transform.position.y < -0.8f)
 		{
 			if(!GameController.GameOver){
-				if (dd.lifePl1) {
-					dd.lifePl1 = false;
-					dd.destroyAllCoulds=true;
+				if (GameManager.lifePl1) {
+					GameManager.lifePl1 = false;
+					GameManager.destroyAllCoulds=true;
 					deadPartical.SetActive (true);
 				} else {
 					Die ();	
 				}
 			}
 		}
-		if (dd.gamingTimer <= 0) {
+		if (GameManager.gamingTimer <= 0) {
 			Die ();	
 		}
 	}
@@ -48,19 +48,19 @@ public class BirdController : MonoBehaviour
 	{	
 		if (col.gameObject.tag == "Obstacle" && !GameController.GameOver) // trigger to obstacle
         {    
-				if (dd.lifePl1==true ) {
-					dd.lifePl1 = false;
-					dd.destroyAllCoulds=true;
+				if (GameManager.lifePl1==true ) {
+					GameManager.lifePl1 = false;
+					GameManager.destroyAllCoulds=true;
 					deadPartical.SetActive (true);
 				} else {
 					// With no spare life, an updateLife above 1 plays the hit effect and the game
 					// continues.
-					if ( dd.updateLife>1 ) {
+					if ( GameManager.updateLife>1 ) {
 						deadPartical.SetActive (true);
 					}else{Die ();}
 				}
 			// Clouds get cleared on any obstacle hit, even when the hit calls Die.
-			dd.destroyAllCoulds=true;
+			GameManager.destroyAllCoulds=true;
 		}
 		else if(col.gameObject.tag == "Scores") // Score Box Triggered
 		{
@@ -72,14 +72,14 @@ public class BirdController : MonoBehaviour
 			if (!GameController.GameOver){
 				// The check is strict, so a balance of exactly 20 does not pay and falls through
 				// to the life or death path.
-				if (dd.ponyCoins - 20 > 0) {
-					dd.ponyCoins -= 20;
-					PlayerPrefs.SetFloat ("ponyCoins", dd.ponyCoins);
-					dd.saveCoins = true;
+				if (GameManager.ponyCoins - 20 > 0) {
+					GameManager.ponyCoins -= 20;
+					PlayerPrefs.SetFloat ("ponyCoins", GameManager.ponyCoins);
+					GameManager.saveCoins = true;
 				} else {
-						if (dd.lifePl1==true ) {
-							dd.lifePl1 = false;
-							dd.destroyAllCoulds=true;
+						if (GameManager.lifePl1==true ) {
+							GameManager.lifePl1 = false;
+							GameManager.destroyAllCoulds=true;
 						} else {
 							Die ();
 						}
@@ -94,35 +94,35 @@ public class BirdController : MonoBehaviour
 		rigidbody2D.isKinematic = false;
 		rigidbody2D.velocity = Vector2.zero; // reset velocity
 		rigidbody2D.velocity = Vector2.up * JumpForce; // add force to velocity 
-		dd.wingAudio = true ;
+		GameManager.wingAudio = true ;
 	}	
 	private void Die() // Die Function
     {           
 		gameControllerObj.GetComponent<GameController>().EndGame();
 		rigidbody2D.velocity = Vector2.zero; // reset velocity
 		this.enabled = false; //disable the script
-		dd.ponyDie=true;
+		GameManager.ponyDie=true;
 
-		dd.hitAudio=true;
+		GameManager.hitAudio=true;
 		}
 	
 	private void GetScore () { //Get Score
-		if (dd.scoreX2==true) {
+		if (GameManager.scoreX2==true) {
 			// With scoreX2 on, each pass is worth twice updatePapes.
-			GameController.Scores += dd.updatePapes*2;
+			GameController.Scores += GameManager.updatePapes*2;
 		} else {
-			GameController.Scores += dd.updatePapes;
+			GameController.Scores += GameManager.updatePapes;
 		}
 		// The counter runs from 0 to 30 and then wraps back to 0 on the next score.
-		if (dd.haveNoDead < 30) {
-			dd.haveNoDead++;
+		if (GameManager.haveNoDead < 30) {
+			GameManager.haveNoDead++;
 		} else {
-			dd.haveNoDead = 0;
+			GameManager.haveNoDead = 0;
 		}
-			dd.timeToSpawn --;
+			GameManager.timeToSpawn --;
 
-		dd.pointAudio=true;
-		dd.nsActionMinus=true;
+		GameManager.pointAudio=true;
+		GameManager.nsActionMinus=true;
 	}
 		
 }

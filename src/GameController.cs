@@ -85,12 +85,12 @@ public class GameController : MonoBehaviour {
 		// The running score stays hidden on the ready screen and appears once StartGame runs.
 		MainScores.SetVisible(false);
 		// After this chain at most one character is active. The branch whose number equals
-		// dd.ponyNum turns that character on and every other one off, so dd.ponyNum 3 leaves only
+		// GameManager.ponyNum turns that character on and every other one off, so GameManager.ponyNum 3 leaves only
 		// pony3 active. The test is exact float equality, so the value must be a whole number from
 		// 1 to 27. Any other value, such as 0, 28 or 2.5, matches no branch, and every character
 		// keeps the active state it has in the scene. Adding a character needs a new field, a new
 		// branch, and one more SetActive(false) in every existing branch.
-		if (dd.ponyNum == 1f)
+		if (GameManager.ponyNum == 1f)
 		{
 			pony1.SetActive(true);
 			pony2.SetActive(false);
@@ -120,7 +120,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 2f)
+		if (GameManager.ponyNum == 2f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(true);
@@ -150,7 +150,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 3f)
+		if (GameManager.ponyNum == 3f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -180,7 +180,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 4f)
+		if (GameManager.ponyNum == 4f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -210,7 +210,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 5f)
+		if (GameManager.ponyNum == 5f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -240,7 +240,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 6f)
+		if (GameManager.ponyNum == 6f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -270,7 +270,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 7f)
+		if (GameManager.ponyNum == 7f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -300,7 +300,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 8f)
+		if (GameManager.ponyNum == 8f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -330,7 +330,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 9f)
+		if (GameManager.ponyNum == 9f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -360,7 +360,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 10f)
+		if (GameManager.ponyNum == 10f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -390,7 +390,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 11f)
+		if (GameManager.ponyNum == 11f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -420,7 +420,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 12f)
+		if (GameManager.ponyNum == 12f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -450,7 +450,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 13f)
+		if (GameManager.ponyNum == 13f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -480,7 +480,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 14f)
+		if (GameManager.ponyNum == 14f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -510,7 +510,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 15f)
+		if (GameManager.ponyNum == 15f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -540,7 +540,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 16f)
+		if (GameManager.ponyNum == 16f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -570,7 +570,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 17f)
+		if (GameManager.ponyNum == 17f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -600,7 +600,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 18f)
+		if (GameManager.ponyNum == 18f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -630,7 +630,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 19f)
+		if (GameManager.ponyNum == 19f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -660,7 +660,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 20f)
+		if (GameManager.ponyNum == 20f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -690,7 +690,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 21f)
+		if (GameManager.ponyNum == 21f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -720,7 +720,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 22f)
+		if (GameManager.ponyNum == 22f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -750,7 +750,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 23f)
+		if (GameManager.ponyNum == 23f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -780,7 +780,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 24f)
+		if (GameManager.ponyNum == 24f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -810,7 +810,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 25f)
+		if (GameManager.ponyNum == 25f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -840,7 +840,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(false);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 26f)
+		if (GameManager.ponyNum == 26f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);
@@ -870,7 +870,7 @@ public class GameController : MonoBehaviour {
 			pony26.SetActive(true);
 			pony27.SetActive(false);
 		}
-		if (dd.ponyNum == 27f)
+		if (GameManager.ponyNum == 27f)
 		{
 			pony1.SetActive(false);
 			pony2.SetActive(false);

@@ -3,7 +3,7 @@ using UnityEngine;
 /// Scene-wide controller whose public static fields act as shared flags and counters for other
 /// scripts. Most of them are loaded from PlayerPrefs in Start and polled each frame in Update.
 /// </summary>
-public class dd : MonoBehaviour
+public class GameManager : MonoBehaviour
 {
 	public static float ponyNum = 1f;
 	public static bool ponySpawnAction = true;

@@ -17,50 +17,50 @@ public class MainMenuBGcontroller : MonoBehaviour {
 	/// </summary>
 	void FixedUpdate () {
 
-		if(dd.menuWindowActive) {
+		if(GameManager.menuWindowActive) {
 			// 35 is the snowflake goal. Below it the caption asks for more, and at or above it the
 			// caption says ready.
-			if(dd.snowFlakes < 35.0f) { 
+			if(GameManager.snowFlakes < 35.0f) { 
 				menuWinterActive.SetActive(true);
 				TextMesh tm = (TextMesh) numOfSnowflake.GetComponent(typeof(TextMesh));
 
 				// One-digit counts get a leading space so they line up with two-digit ones, as in
 				// " 7/35" against "12/35".
-				if(dd.snowFlakes < 10.0f) {
-					tm.text = " " + dd.snowFlakes + "/35"; 
+				if(GameManager.snowFlakes < 10.0f) {
+					tm.text = " " + GameManager.snowFlakes + "/35"; 
 				} else {
-					tm.text = "" + dd.snowFlakes + "/35";
+					tm.text = "" + GameManager.snowFlakes + "/35";
 				}
 
 				TextMesh tmmm = (TextMesh) snowfText.GetComponent(typeof(TextMesh));
 
 				// Each language flag is checked in turn. If several are set, the last one checked
 				// wins.
-				if (dd.RussianLanguage) {
+				if (GameManager.RussianLanguage) {
 					tmmm.text = "Нужно больше снежинок!";
 				}
 				
-				if(dd.EnglishLanguage) {
+				if(GameManager.EnglishLanguage) {
 					tmmm.text = "Need more snowflakes!";
 				}
 				
-				if(dd.FrenchLanguage) {
+				if(GameManager.FrenchLanguage) {
 					tmmm.text = "Besoin de plus flocons!";
 				}
 
-				if(dd.turke) {
+				if(GameManager.turke) {
 					tmmm.text =  "Küçük kar taneleri!";
 				}
 
-				if(dd.chehia) {
+				if(GameManager.chehia) {
 					tmmm.text = "Malé sněhové vločky!";
 				}
 
-				if(dd.ruminia) {
+				if(GameManager.ruminia) {
 					tmmm.text = "Fulgi de zăpadă mic!";
 				}
 
-				if(dd.UkrainianLanguage) {
+				if(GameManager.UkrainianLanguage) {
 					tmmm.text = "Потрібно більше сніжинок!";
 				}
 
@@ -69,40 +69,40 @@ public class MainMenuBGcontroller : MonoBehaviour {
 				menuWinterActive.SetActive(true);
 
 				TextMesh tm = (TextMesh) numOfSnowflake.GetComponent(typeof(TextMesh));
-				if(dd.snowFlakes < 10.0f) {
-					tm.text = " " + dd.snowFlakes + "/35"; 
+				if(GameManager.snowFlakes < 10.0f) {
+					tm.text = " " + GameManager.snowFlakes + "/35"; 
 				} else {
-					tm.text = "" + dd.snowFlakes + "/35";
+					tm.text = "" + GameManager.snowFlakes + "/35";
 				}
 
 
 				TextMesh tmm = (TextMesh) snowfText.GetComponent(typeof(TextMesh));
 
-				if (dd.RussianLanguage) {
+				if (GameManager.RussianLanguage) {
 					tmm.text = "Готово!";
 				}
 				
-				if(dd.EnglishLanguage) {
+				if(GameManager.EnglishLanguage) {
 					tmm.text = "Ready!";
 				}
 				
-				if(dd.FrenchLanguage) {
+				if(GameManager.FrenchLanguage) {
 					tmm.text = "Prêt!";
 				}
 				
-				if(dd.turke) {
+				if(GameManager.turke) {
 					tmm.text = "Hazır!";
 				}
 				
-				if(dd.chehia) {
+				if(GameManager.chehia) {
 					tmm.text = "Připravený!";
 				}
 				
-				if(dd.ruminia) {
+				if(GameManager.ruminia) {
 					tmm.text = "Gata!";
 				}
 				
-				if(dd.UkrainianLanguage) {
+				if(GameManager.UkrainianLanguage) {
 					tmm.text = "Готово!";
 				}
 			}

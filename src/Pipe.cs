@@ -67,7 +67,7 @@ public class Pipe : MonoBehaviour {
 		if (transform.position.x < -2.0f) 
 			Destroy (gameObject);
 
-		if (dd.ponyDie) {
+		if (GameManager.ponyDie) {
 			could1.SetActive(false);
 			could2.SetActive(false);
 			could3.SetActive(false);
@@ -78,10 +78,10 @@ public class Pipe : MonoBehaviour {
 		}
 
 		//destroy clouds & attack
-		if (dd.destroyAllCoulds) {
-			// Starts a 2-second countdown, which dd counts down. While it runs every column's clouds
+		if (GameManager.destroyAllCoulds) {
+			// Starts a 2-second countdown, which GameManager counts down. While it runs every column's clouds
 			// burst and its colliders stay off, and when it ends every such column is destroyed.
-			dd.timeToDestroyAllClouds = 2.0f;
+			GameManager.timeToDestroyAllClouds = 2.0f;
 			bum.SetActive (true);
 
 			if(goNum == 1.0f) {
@@ -115,17 +115,17 @@ public class Pipe : MonoBehaviour {
 			could5.SetActive(false);
 			could6.SetActive(false);
 
-			dd.destroyAllCoulds = true;
-			dd.updateLife--;
-			PlayerPrefs.SetInt ("updateLife", dd.updateLife);
-			dd.destroyAllCoulds = false;
+			GameManager.destroyAllCoulds = true;
+			GameManager.updateLife--;
+			PlayerPrefs.SetInt ("updateLife", GameManager.updateLife);
+			GameManager.destroyAllCoulds = false;
 
 		}
 
 		// For the whole countdown, the collider on this object and on every cloud stays disabled,
 		// and the column is destroyed when the countdown ends.
-		if (dd.timeToDestroyAllClouds > 0.0f) {
-			Destroy (gameObject, dd.timeToDestroyAllClouds);
+		if (GameManager.timeToDestroyAllClouds > 0.0f) {
+			Destroy (gameObject, GameManager.timeToDestroyAllClouds);
 			collider.enabled = false;
 			could1.collider.enabled = false;
 			could2.collider.enabled = false;
@@ -136,15 +136,15 @@ public class Pipe : MonoBehaviour {
 		}
 
 		// Zeroing the countdown after the destroy keeps this branch from firing again.
-		if (dd.timeToDestroyAllClouds < 0.0f) {
+		if (GameManager.timeToDestroyAllClouds < 0.0f) {
 			Destroy(gameObject);
-			dd.timeToDestroyAllClouds = 0.0f;
+			GameManager.timeToDestroyAllClouds = 0.0f;
 		}
 
 
 		//activation of caums in alternative mode-------------------------
 
-		if (dd.alternativeDestroyerTimer > 0.0f || dd.fastMotion > 0.0f || dd.timeToDestroyAllClouds > 0.0f) {
+		if (GameManager.alternativeDestroyerTimer > 0.0f || GameManager.fastMotion > 0.0f || GameManager.timeToDestroyAllClouds > 0.0f) {
 			could1.SetActive(false);
 			could2.SetActive(false);
 			could3.SetActive(false);

@@ -9,12 +9,12 @@ public class asLoad : MonoBehaviour {
 
 	void Start () {
 		// LoadLevel takes effect later, so the flag below is cleared in either case.
-		if (dd.seasonNum == 0.0f) {
+		if (GameManager.seasonNum == 0.0f) {
 
 			Application.LoadLevel(3);
 		}
 
-		dd.gameStartInMenu = false;
+		GameManager.gameStartInMenu = false;
 
 	}
 
@@ -26,35 +26,35 @@ public class asLoad : MonoBehaviour {
 		loadTextStyle.fontSize = Screen.width/16;
 		//Styling--------------------------
 
-		if (dd.EnglishLanguage) {
+		if (GameManager.EnglishLanguage) {
 
 			// The box top sits at height/1.2207, about 82% down the screen. A 1080 px screen gives
 			// y ≈ 885.
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "loading", loadTextStyle);
 		}
 
-		if(dd.RussianLanguage) {
+		if(GameManager.RussianLanguage) {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "загрузка", loadTextStyle);
 		}
 
-		if(dd.FrenchLanguage) {
+		if(GameManager.FrenchLanguage) {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "сhargement", loadTextStyle);
 		}
 		
-		if(dd.turke) {
+		if(GameManager.turke) {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "yükleme", loadTextStyle);
 		}
 		
 		// The chehia flag shows the English word.
-		if(dd.chehia) {
+		if(GameManager.chehia) {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "loading", loadTextStyle);
 		}
 		
-		if(dd.ruminia) {
+		if(GameManager.ruminia) {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "încărcare", loadTextStyle);
 		}
 		
-		if(dd.UkrainianLanguage) {
+		if(GameManager.UkrainianLanguage) {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "завантаження", loadTextStyle);
 		}
 	}

@@ -16,7 +16,7 @@ public class audioContollFall : MonoBehaviour {
 			Destroy(gameObject);
 
 			if(gameObject.name == "hit(Clone)") {
-				dd.dieAudio = true;
+				GameManager.dieAudio = true;
 			}
 		}
 	}

@@ -14,25 +14,25 @@ public class bellBonus : MonoBehaviour {
 		transform.rotation = Quaternion.Euler(0f, 0f,Random.Range(0, 360));
 	}
 	void Update() {
-		if (dd.trackBonus) {
-			gameObject.transform.position += new Vector3 (dd.trackingSpeed, 0f, 0f);
+		if (GameManager.trackBonus) {
+			gameObject.transform.position += new Vector3 (GameManager.trackingSpeed, 0f, 0f);
 		}
 	}
 	void OnTriggerEnter2D(Collider2D col) {
 		if (col.gameObject.tag == "Player") {
-			dd.crystallCollected++;
+			GameManager.crystallCollected++;
 			// Integer Random.Range excludes the max, so the award is 5 to 24; the coin label reads
 			// this value.
-			dd.setBellCoins = Random.Range (5,25);
+			GameManager.setBellCoins = Random.Range (5,25);
 			MONEY.SetActive (true);
 			// setPrise guards against a second trigger in the same frame before Destroy takes
 			// effect.
 			if (!setPrise) {
-				dd.ponyCoins += dd.setBellCoins;
-				PlayerPrefs.SetFloat("ponyCoins",dd.ponyCoins);
+				GameManager.ponyCoins += GameManager.setBellCoins;
+				PlayerPrefs.SetFloat("ponyCoins",GameManager.ponyCoins);
 				setPrise = true;
 			}
-			PlayerPrefs.SetFloat("crystallCollected",dd.crystallCollected);
+			PlayerPrefs.SetFloat("crystallCollected",GameManager.crystallCollected);
 			blumObj.SetActive(true);
 			Destroy (gameObject);
 		}

@@ -9,9 +9,9 @@ public class bellCoinRanger : MonoBehaviour {
 		TextMesh textMesh = (TextMesh)gameObject.GetComponent( typeof(TextMesh) );
 		// This one object shows the amount as a loss.
 		if (gameObject.name == "+50$could") {
-			textMesh.text = "-" + dd.setBellCoins + "$";
+			textMesh.text = "-" + GameManager.setBellCoins + "$";
 		} else {
-			textMesh.text = "+" + dd.setBellCoins + "$";
+			textMesh.text = "+" + GameManager.setBellCoins + "$";
 		}
 	}
 }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Cycles night, rise, day, then back to night, each background faded by its own timer. dd.viewTime
+/// Cycles night, rise, day, then back to night, each background faded by its own timer. GameManager.viewTime
 /// holds the phase as 1, 2 or 3.
 /// </summary>
 public class bgTimes : MonoBehaviour {
@@ -24,31 +24,31 @@ public class bgTimes : MonoBehaviour {
 		randomFix = Random.Range (1, 100);
 		
 		if (randomFix > 0.0f && randomFix < 33.0f) {
-			dd.viewTime = 1.0f;
+			GameManager.viewTime = 1.0f;
 		}
 		
 		if (randomFix >= 33.0f && randomFix < 66.0f) {
-			dd.viewTime = 2.0f;
+			GameManager.viewTime = 2.0f;
 		}
 		
 		if (randomFix >= 66.0f && randomFix <= 100.0f) {
-			dd.viewTime = 3.0f;
+			GameManager.viewTime = 3.0f;
 		}
 		
 		// Timers for phases already passed start at 0, so those layers begin invisible.
-		if (dd.viewTime == 1.0f) {
+		if (GameManager.viewTime == 1.0f) {
 			nightTime = 60.0f;
 			riseTime = 30.0f;
 			dayTime = 80.0f;
 		}
 		
-		if (dd.viewTime == 2.0f) {
+		if (GameManager.viewTime == 2.0f) {
 			nightTime = 0.0f;
 			riseTime = 30.0f;
 			dayTime = 80.0f;
 		}
 		
-		if (dd.viewTime == 3.0f) {
+		if (GameManager.viewTime == 3.0f) {
 			nightTime = 0.0f;
 			riseTime = 0.0f;
 			dayTime = 80.0f;
@@ -58,12 +58,12 @@ public class bgTimes : MonoBehaviour {
 	
 	void Update () {
 		
-		if (dd.viewTime == 1.0f) {
+		if (GameManager.viewTime == 1.0f) {
 			
 			if (nightTime > 0.0f) {
 				nightTime -= 1.0f * Time.deltaTime;
 			} else if(nightTime <= 0.0f) {
-				dd.viewTime = 2.0f;
+				GameManager.viewTime = 2.0f;
 				nightTime = 0.0f;
 				
 				setActivation = true;
@@ -80,14 +80,14 @@ public class bgTimes : MonoBehaviour {
 		}
 		
 		
-		if (dd.viewTime == 2.0f) {
+		if (GameManager.viewTime == 2.0f) {
 			
 			if (riseTime > 0.0f) {
 				riseTime -= 1.0f * Time.deltaTime;
 			} else if(riseTime <= 0.0f) {
 				riseTime = 0.0f;
 				setActivation = true;
-				dd.viewTime = 3.0f;
+				GameManager.viewTime = 3.0f;
 			}
 			
 			if(setActivation) {
@@ -99,7 +99,7 @@ public class bgTimes : MonoBehaviour {
 		}
 		
 		
-		if (dd.viewTime == 3.0f) {
+		if (GameManager.viewTime == 3.0f) {
 			
 			if (dayTime > 0.0f) {
 				dayTime -= 1.0f * Time.deltaTime;
@@ -110,7 +110,7 @@ public class bgTimes : MonoBehaviour {
 				if(nightTime < 60.0f) {
 					nightTime += 1.0f * Time.deltaTime;
 				} else if(nightTime >= 0.0f) {
-					dd.viewTime = 1.0f;
+					GameManager.viewTime = 1.0f;
 					nightTime = 60.0f;
 					
 					setActivation = true;

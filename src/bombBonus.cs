@@ -12,8 +12,8 @@ public class bombBonus : MonoBehaviour {
 		transform.rotation = Quaternion.Euler(0f, 0f,Random.Range(0, 360));
 	}
 	void Update() {
-		if (dd.trackBonus) {
-			gameObject.transform.position += new Vector3 (dd.trackingSpeed, 0f, 0f);
+		if (GameManager.trackBonus) {
+			gameObject.transform.position += new Vector3 (GameManager.trackingSpeed, 0f, 0f);
 		}
 	}
 	void FixedUpdate () {
@@ -21,13 +21,13 @@ public class bombBonus : MonoBehaviour {
 	}
 	void OnTriggerEnter2D(Collider2D col) {
 		if (col.gameObject.tag == "Player") {
-			dd.leafsCollected++;
-			PlayerPrefs.SetFloat("leafsCollected",dd.leafsCollected);
+			GameManager.leafsCollected++;
+			PlayerPrefs.SetFloat("leafsCollected",GameManager.leafsCollected);
 			blumObj.SetActive(true);
 			Destroy (gameObject);
 			// Set after Destroy, which is deferred to frame end, so these lines still run.
-			dd.alternativeDestroyer = true;
-			dd.alternativeDestroyerTimer = 1.5f;
+			GameManager.alternativeDestroyer = true;
+			GameManager.alternativeDestroyerTimer = 1.5f;
 		}
 	}
 }

@@ -11,7 +11,7 @@ public class bonusMOVE : MonoBehaviour {
 		gameObject.transform.position = new Vector3 (Random.Range(1.5f,3.5f),0f,0f);
 	}
 	void Update () {
-		if (!dd.ponyDie) {
+		if (!GameManager.ponyDie) {
 			transform.Translate(-Speed * Time.deltaTime,0,0);
 			// Called every frame, but the object is still destroyed about 30 seconds after the
 			// first call.

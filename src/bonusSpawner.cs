@@ -24,17 +24,17 @@ public class bonusSpawner : MonoBehaviour {
 
 	void FixedUpdate () {
 
-		// While dd.spawnBonus is set the countdown pauses. Any script that sets it also triggers a
+		// While GameManager.spawnBonus is set the countdown pauses. Any script that sets it also triggers a
 		// spawn below.
-		if (!dd.spawnBonus && GameController.GameStarted) {
+		if (!GameManager.spawnBonus && GameController.GameStarted) {
 			if (timeToAction > 0.0f) {
 				timeToAction -= 1.0f * Time.deltaTime;
 			} else {
-				dd.spawnBonus = true;
+				GameManager.spawnBonus = true;
 			}
 		}
 
-		if (dd.spawnBonus) {
+		if (GameManager.spawnBonus) {
 
 			// Three one-unit bands pick coins, score, then life. The last band includes 3.1.
 			randomBonus = Random.Range (0.1f, 3.1f);
@@ -65,23 +65,23 @@ public class bonusSpawner : MonoBehaviour {
 			// The new delay is set before the flag clears, so the countdown restarts on the next
 			// step.
 			timeToAction = Random.Range (8.6f, 68.8f);
-			dd.spawnBonus = false;
+			GameManager.spawnBonus = false;
 		}
 
 		// The UI icons mirror the bonus flags every physics step.
-		if (dd.coinsX2) {
+		if (GameManager.coinsX2) {
 			cbUI.SetActive (true);
 		} else {
 			cbUI.SetActive(false);
 		}
 
-		if (dd.scoreX2) {
+		if (GameManager.scoreX2) {
 			sbUI.SetActive (true);
 		} else {
 			sbUI.SetActive (false);
 		}
 
-		if (dd.lifePl1) {
+		if (GameManager.lifePl1) {
 			lbUI.SetActive (true);
 		} else {
 			lbUI.SetActive(false);

@@ -14,8 +14,8 @@ public class clocsBonus : MonoBehaviour {
 		transform.rotation = Quaternion.Euler(0f, 0f,Random.Range(0, 360));
 	}
 	void Update() {
-		if (dd.trackBonus) {
-			gameObject.transform.position += new Vector3 (dd.trackingSpeed, 0f, 0f);
+		if (GameManager.trackBonus) {
+			gameObject.transform.position += new Vector3 (GameManager.trackingSpeed, 0f, 0f);
 		}
 	}
 	void FixedUpdate () {
@@ -23,14 +23,14 @@ public class clocsBonus : MonoBehaviour {
 	}
 	void OnTriggerEnter2D(Collider2D col) {
 		if (col.gameObject.tag == "Player") {
-			dd.recordsCollected++;
+			GameManager.recordsCollected++;
 			randomTime = Random.Range (8,20);
 			// Integer division: with a 1080-pixel screen and randomTime 12 the timer gains 90, so
 			// the gain depends on screen width.
-			dd.gamingTimer += Screen.width / randomTime;
-			PlayerPrefs.SetFloat("recordsCollected",dd.recordsCollected);
+			GameManager.gamingTimer += Screen.width / randomTime;
+			PlayerPrefs.SetFloat("recordsCollected",GameManager.recordsCollected);
 			// From 100 pickups onward every pickup also shows the money effect.
-			if (dd.recordsCollected >= 100) {
+			if (GameManager.recordsCollected >= 100) {
 				MONEY.SetActive (true);
 			}
 			blumObj.SetActive(true);

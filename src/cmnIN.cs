@@ -21,7 +21,7 @@ public class cmnIN : MonoBehaviour {
 			gameObject.transform.position += new Vector3 (motionSpeed, 0, 0);
 		} else {
 			gameObject.transform.position = new Vector2 (0, 0);
-			dd.hideButttons = false;
+			GameManager.hideButttons = false;
 			Destroy (this);
 		}
 	}

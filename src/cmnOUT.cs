@@ -13,16 +13,16 @@ public class cmnOUT : MonoBehaviour {
 
 		// Slides right 0.04 per frame up to x = 1.8. Arriving triggers the pony spawn, saves
 		// ponyNum, then destroys the object.
-		if (dd.menuSlideRight && !dd.gameStartInMenu) {
+		if (GameManager.menuSlideRight && !GameManager.gameStartInMenu) {
 
 			if (gameObject.transform.position.x < 1.8f) {
 				gameObject.transform.position += new Vector3 (0.04f, 0, 0);
 			}
 
 			if(gameObject.transform.position.x >= 1.8f) {
-				dd.ponySpawnAction = true;
-				dd.menuSlideRight = false;
-				PlayerPrefs.SetFloat("ponyNum", dd.ponyNum);
+				GameManager.ponySpawnAction = true;
+				GameManager.menuSlideRight = false;
+				PlayerPrefs.SetFloat("ponyNum", GameManager.ponyNum);
 
 				Destroy(gameObject);
 			}
@@ -31,14 +31,14 @@ public class cmnOUT : MonoBehaviour {
 
 		// On game start it slides the same way, but at 1.8 it loads the "load" scene instead of
 		// being destroyed.
-		if (dd.gameStartInMenu) {
+		if (GameManager.gameStartInMenu) {
 			if (gameObject.transform.position.x < 1.8f) {
 				gameObject.transform.position += new Vector3 (0.04f, 0, 0);
 			}
 		}
 
 		//load-----------------------------------
-		if (dd.gameStartInMenu) {
+		if (GameManager.gameStartInMenu) {
 			if(gameObject.transform.position.x >= 1.8f) {
 				Application.LoadLevel("load");
 			}

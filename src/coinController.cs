@@ -20,8 +20,8 @@ public class coinController : MonoBehaviour {
 
 			timeToMove -= 1.0f * Time.deltaTime;
 
-			if(dd.trackCoin) {
-				gameObject.transform.position += new Vector3(dd.trackingSpeed, 0, 0);
+			if(GameManager.trackCoin) {
+				gameObject.transform.position += new Vector3(GameManager.trackingSpeed, 0, 0);
 			}
 
 		}
@@ -32,14 +32,14 @@ public class coinController : MonoBehaviour {
 
 		if (col.gameObject.tag == "Player") {
 
-			// The double-coin bonus doubles the dd.updateCoins added per pickup.
-			if(dd.coinsX2) {
-				dd.ponyCoins += (dd.updateCoins*2);
+			// The double-coin bonus doubles the GameManager.updateCoins added per pickup.
+			if(GameManager.coinsX2) {
+				GameManager.ponyCoins += (GameManager.updateCoins*2);
 			} else {
-				dd.ponyCoins += dd.updateCoins;
+				GameManager.ponyCoins += GameManager.updateCoins;
 			}
 
-			dd.coinAudio = true;
+			GameManager.coinAudio = true;
 			//sound-------------
 			blumObj.SetActive(true);
 			Destroy(gameObject);

@@ -6,8 +6,8 @@ public class coinS : MonoBehaviour {
 
 	void Update () {
 
-		// Moves 0.005 per frame and stops once dd.ponyDie is set. Each pickup adds one coin.
-		if (!dd.ponyDie) {
+		// Moves 0.005 per frame and stops once GameManager.ponyDie is set. Each pickup adds one coin.
+		if (!GameManager.ponyDie) {
 			gameObject.transform.position -= new Vector3 (0.005f, 0, 0);
 		}
 	}
@@ -15,7 +15,7 @@ public class coinS : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D myCollider) {
 
 		if (myCollider.gameObject.tag == "Player") {
-			dd.ponyCoins++;
+			GameManager.ponyCoins++;
 			Destroy (gameObject);
 		}
 	}

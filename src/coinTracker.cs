@@ -8,21 +8,21 @@ public class coinTracker : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D col) {
 
 		if (col.gameObject.name == "gold") {
-			dd.trackCoin = true;
+			GameManager.trackCoin = true;
 		}
 
 		if (col.gameObject.name == "bonusTracker") {
-			dd.trackBonus = true;
+			GameManager.trackBonus = true;
 		}
 	}
 
 	void OnTriggerExit2D(Collider2D col) {
 		if (col.gameObject.name == "gold") {
-			dd.trackCoin = false;
+			GameManager.trackCoin = false;
 		}
 
 		if (col.gameObject.name == "bonusTracker") {
-			dd.trackBonus = false;
+			GameManager.trackBonus = false;
 		}
 	}
 

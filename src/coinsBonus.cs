@@ -13,24 +13,24 @@ public class coinsBonus : MonoBehaviour {
 	void OnTriggerEnter2D(Collider2D col) {
 
 		if (col.gameObject.tag == "Player") {
-			dd.coinsX2 = true;
+			GameManager.coinsX2 = true;
 			Destroy (gameObject);
 		}
 
 	}
 
 	/// <summary>
-	/// Despawns after 10 s in any case. Drift stops on dd.ponyDie, but tracking does not.
+	/// Despawns after 10 s in any case. Drift stops on GameManager.ponyDie, but tracking does not.
 	/// </summary>
 	void Update () {
 
-		if (!dd.ponyDie) {
+		if (!GameManager.ponyDie) {
 			gameObject.transform.position -= new Vector3(moveSpeed * Time.deltaTime, 0, 0);
 		}
 
 		//track---------------
-		if (dd.trackBonus) {
-			gameObject.transform.position += new Vector3(dd.trackingSpeed, 0, 0);
+		if (GameManager.trackBonus) {
+			gameObject.transform.position += new Vector3(GameManager.trackingSpeed, 0, 0);
 		}
 
 		if (timeTodie > 0.0f) {
@@ -43,14 +43,14 @@ public class coinsBonus : MonoBehaviour {
 }
 
 /// <summary>
-/// Score x2 pickup: moves and expires as coinsBonus does, and sets dd.scoreX2 instead.
+/// Score x2 pickup: moves and expires as coinsBonus does, and sets GameManager.scoreX2 instead.
 /// </summary>
 public class scoresBonus : coinsBonus {
 
 	void OnTriggerEnter2D(Collider2D col) {
 
 		if (col.gameObject.tag == "Player") {
-			dd.scoreX2 = true;
+			GameManager.scoreX2 = true;
 			Destroy (gameObject);
 		}
 
@@ -58,14 +58,14 @@ public class scoresBonus : coinsBonus {
 }
 
 /// <summary>
-/// Extra life pickup: moves and expires as coinsBonus does, and sets dd.lifePl1 instead.
+/// Extra life pickup: moves and expires as coinsBonus does, and sets GameManager.lifePl1 instead.
 /// </summary>
 public class lifeBonus : coinsBonus {
 
 	void OnTriggerEnter2D(Collider2D col) {
 
 		if (col.gameObject.tag == "Player") {
-			dd.lifePl1 = true;
+			GameManager.lifePl1 = true;
 			Destroy (gameObject);
 		}
 

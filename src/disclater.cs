@@ -26,12 +26,12 @@ public class disclater : MonoBehaviour {
 
 	void OnGUI () {
 
-		if (dd.RussianLanguage) {
+		if (GameManager.RussianLanguage) {
 				// The margin is width/20 on every side, vertical ones included, so an 800 px width
 				// gives 40 px borders. Only ru and ua have their own text; every other language
 				// gets English.
 				GUI.Box (new Rect (Screen.width / 20, Screen.width / 20, (Screen.width - Screen.width / 20 * 2), (Screen.height - Screen.width / 20 * 2)), "\r\nВнимание!\r\n\r\n\r\nВсе материалы(скрипты, графика, звуки), которые использовались в процессе разработки игры\r\n<b>не нарушают чужих авторских прав</b>.", disclatmerText);
-		} else if(dd.UkrainianLanguage) {
+		} else if(GameManager.UkrainianLanguage) {
 				GUI.Box (new Rect (Screen.width / 20, Screen.width / 20, (Screen.width - Screen.width / 20 * 2), (Screen.height - Screen.width / 20 * 2)), "\r\nУвага!\r\n\r\n\r\nВсі матеріали(скріпти, графіка, звуки), які використовувалися в процессі розробки гри\r\n<b>не порушують чужих авторських прав</b>.", disclatmerText);
 		} else {
 				GUI.Box (new Rect (Screen.width / 20, Screen.width / 20, (Screen.width - Screen.width / 20 * 2), (Screen.height - Screen.width / 20 * 2)), "\r\nAttention!\r\n\r\n\r\nAll materials (scripts, graphics, sounds), which were used in the development of game\r\n<b>don't violate others copyrights</b>.", disclatmerText);

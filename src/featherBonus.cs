@@ -15,17 +15,17 @@ public class featherBonus : MonoBehaviour {
 		transform.Rotate(0, 0, 3);
 	}
 	void Update() {
-		if (dd.trackBonus) {
-			gameObject.transform.position += new Vector3 (dd.trackingSpeed, 0f, 0f);
+		if (GameManager.trackBonus) {
+			gameObject.transform.position += new Vector3 (GameManager.trackingSpeed, 0f, 0f);
 		}
 	}
 	void OnTriggerEnter2D(Collider2D col) {
 		if (col.gameObject.tag == "Player") {
-			dd.lightsCollected++;
+			GameManager.lightsCollected++;
 			// Assigns rather than adds, so a second feather restarts the effect instead of
 			// stacking.
-			dd.slowMotion=8;
-			PlayerPrefs.SetFloat("lightsCollected",dd.lightsCollected);
+			GameManager.slowMotion=8;
+			PlayerPrefs.SetFloat("lightsCollected",GameManager.lightsCollected);
 			blumObj.SetActive(true);
 			Destroy (gameObject);
 		}

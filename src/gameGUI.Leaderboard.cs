@@ -14,7 +14,7 @@ public partial class gameGUI : MonoBehaviour {
 			// for each request while the reply is on its way.
 			if (sendScore) { // trimit scorul
 				sendScore = false;
-				Social.ReportScore(GameController.Record, dd.gpsLeaderBoardsCode, (bool success) => {
+				Social.ReportScore(GameController.Record, GameManager.gpsLeaderBoardsCode, (bool success) => {
 					sendScore = false;
 					showLeaderBoadr = true;
 				}); // succes sau nu la trimiterea scorului
@@ -38,7 +38,7 @@ public partial class gameGUI : MonoBehaviour {
 		/// </summary>
 		void ShowLeaderboardUI() 
 		{ // salt la leaderboard
-			((GooglePlayGames.PlayGamesPlatform)Social.Active).ShowLeaderboardUI(dd.gpsLeaderBoardsCode);
+			((GooglePlayGames.PlayGamesPlatform)Social.Active).ShowLeaderboardUI(GameManager.gpsLeaderBoardsCode);
 		}
 
 

@@ -83,32 +83,32 @@ public partial class gameGUI : MonoBehaviour {
     /// locked (character 1 never is) and shows its price in place of the play button.
     /// </summary>
     void OnGUI () {
-        if (!dd.hideButttons) {
+        if (!GameManager.hideButttons) {
             float w = Screen.width;
             float y = Screen.height / 2 + w / 4;
-            GUI.Box (new Rect (0, w / 32, w, w / 10), Word ("монеты: ", "монети: ", "coin: ") + dd.ponyCoins, spCoinText);
+            GUI.Box (new Rect (0, w / 32, w, w / 10), Word ("монеты: ", "монети: ", "coin: ") + GameManager.ponyCoins, spCoinText);
             if (GUI.Button (new Rect (0, Screen.height / 2, w / 5, w / 5), "<", spPreButton)) {
-                dd.ponyNum--;
-                dd.menuSlideRight = true;
-                dd.hideButttons = true;
+                GameManager.ponyNum--;
+                GameManager.menuSlideRight = true;
+                GameManager.hideButttons = true;
             }
             if (GUI.Button (new Rect (w - w / 5, Screen.height / 2, w / 5, w / 5), ">", spNextButton)) {
-                dd.ponyNum++;
-                dd.menuSlideRight = true;
-                dd.hideButttons = true;
+                GameManager.ponyNum++;
+                GameManager.menuSlideRight = true;
+                GameManager.hideButttons = true;
             }
-            System.Reflection.FieldInfo unlocked = typeof(dd).GetField ("ponyACT" + dd.ponyNum);
+            System.Reflection.FieldInfo unlocked = typeof(GameManager).GetField ("ponyACT" + GameManager.ponyNum);
             if (unlocked != null && (float)unlocked.GetValue (null) == 0.0f) {
-                float price = (float)GetType ().GetField ("pony" + dd.ponyNum + "Price").GetValue (this);
-                if (GUI.Button (new Rect (w / 4, y, w / 2, w / 6), Word ("открыть за ", "відкрити за ", "unlock for ") + price, lockUnlockButton) && dd.ponyCoins >= price) {
-                    dd.ponyCoins -= price;
+                float price = (float)GetType ().GetField ("pony" + GameManager.ponyNum + "Price").GetValue (this);
+                if (GUI.Button (new Rect (w / 4, y, w / 2, w / 6), Word ("открыть за ", "відкрити за ", "unlock for ") + price, lockUnlockButton) && GameManager.ponyCoins >= price) {
+                    GameManager.ponyCoins -= price;
                     unlocked.SetValue (null, 1.0f);
-                    PlayerPrefs.SetFloat ("ponyCoins", dd.ponyCoins);
-                    PlayerPrefs.SetFloat ("ponyACT" + dd.ponyNum, 1.0f);
+                    PlayerPrefs.SetFloat ("ponyCoins", GameManager.ponyCoins);
+                    PlayerPrefs.SetFloat ("ponyACT" + GameManager.ponyNum, 1.0f);
                 }
             } else if (GUI.Button (new Rect (w / 4, y, w / 2, w / 6), Word ("играть", "грати", "play"), playButton)) {
-                dd.gameStartInMenu = true;
-                dd.hideButttons = true;
+                GameManager.gameStartInMenu = true;
+                GameManager.hideButttons = true;
             }
             if (GUI.Button (new Rect (w / 4, y + w / 6, w / 2, w / 8), Word ("рекорды", "рекорди", "leaderboard"), leaderBoardsButton)) {
                 if (!Social.localUser.authenticated) {
@@ -117,7 +117,7 @@ public partial class gameGUI : MonoBehaviour {
                 sendScore = true;
             }
             if (GUI.Button (new Rect (w / 4, y + w / 6 + w / 8, w / 2, w / 8), Word ("снежинки", "сніжинки", "snowflakes"), snowflakeButton)) {
-                dd.menuWindowActive = !dd.menuWindowActive;
+                GameManager.menuWindowActive = !GameManager.menuWindowActive;
             }
             if (GUI.Button (new Rect (w / 4, y + w / 6 + w / 4, w / 2, w / 8), Word ("выход", "вихід", "exit"), exitButton)) {
                 Application.Quit ();
@@ -129,9 +129,9 @@ public partial class gameGUI : MonoBehaviour {
     /// Picks a menu word for the device language: Russian, Ukrainian, else English.
     /// </summary>
     string Word (string ru, string ua, string en) {
-        if (dd.RussianLanguage) {
+        if (GameManager.RussianLanguage) {
             return ru;
-        } else if (dd.UkrainianLanguage) {
+        } else if (GameManager.UkrainianLanguage) {
             return ua;
         } else {
             return en;

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Draws the in-game bar (bonus time, score, coins) and the game-over screen, with one block per
-/// language flag. Every dd flag that is set draws its own block, so two flags set at once draw
+/// language flag. Every GameManager flag that is set draws its own block, so two flags set at once draw
 /// overlapping text.
 /// </summary>
 public class gamePlayGUI : MonoBehaviour
@@ -32,7 +32,7 @@ public class gamePlayGUI : MonoBehaviour
 
 				// The snow effect is switched off only for season 1 and stays as set in the scene
 				// for every other season.
-				if (dd.seasonNum == 1) {
+				if (GameManager.seasonNum == 1) {
 						snowBonusActiv.SetActive (false); // seteze ninsoarea pentru bonus, active sau nu
 				}
 
@@ -53,7 +53,7 @@ public class gamePlayGUI : MonoBehaviour
 
 				// The bar's pixel width doubles as the time left. A full bar equals the screen
 				// width, so the timer's range is from 0 to Screen.width.
-				dd.gamingTimer = Screen.width;  // timer decreasing
+				GameManager.gamingTimer = Screen.width;  // timer decreasing
 
 				gameStarts = false;
 
@@ -68,10 +68,10 @@ public class gamePlayGUI : MonoBehaviour
 		{
 				// Another script asks for a refill by setting this flag. The flag is cleared here
 				// so the refill happens only once.
-				if (dd.reloadGamingTimer) {
+				if (GameManager.reloadGamingTimer) {
 
-						dd.gamingTimer = Screen.width; // bonus game timer
-						dd.reloadGamingTimer = false;
+						GameManager.gamingTimer = Screen.width; // bonus game timer
+						GameManager.reloadGamingTimer = false;
 				}
 
 				// The timer stays frozen until the first Fire1 press, so the bar sits full before
@@ -81,20 +81,20 @@ public class gamePlayGUI : MonoBehaviour
 				}
 
 				// The bar stops draining after death and while fastMotion is above zero.
-				if (gameStarts && !dd.ponyDie && dd.fastMotion <= 0) {
+				if (gameStarts && !GameManager.ponyDie && GameManager.fastMotion <= 0) {
 						// (width/60) is integer division, so the bar drains about width/60 pixels
 						// per second and empties in roughly 60 s. For example, at 720 px that is
 						// 12 px/s; on a screen narrower than 60 px the drain is 0.
-						dd.gamingTimer -= (Screen.width / 60) * Time.deltaTime; // timer decreasing
+						GameManager.gamingTimer -= (Screen.width / 60) * Time.deltaTime; // timer decreasing
 				}
 
 				if (newScoreMin > 0) {
 						// One step is taken per signal: nsActionMinus is consumed once and
 						// subtracts updatePapes. The value can drop below zero, and the next frame
 						// then switches to the record text.
-						if (dd.nsActionMinus) {
-								newScoreMin -= dd.updatePapes;
-								dd.nsActionMinus = false;
+						if (GameManager.nsActionMinus) {
+								newScoreMin -= GameManager.updatePapes;
+								GameManager.nsActionMinus = false;
 						}
 				} else {
 						// This switch is one-way. Nothing in this class sets recordUI back to
@@ -112,35 +112,35 @@ public class gamePlayGUI : MonoBehaviour
 		void OnGUI ()
 		{ // gui-ul in dependent de limba selectată
 
-				if (!dd.ponyDie) { // bonus game timer decreasing
+				if (!GameManager.ponyDie) { // bonus game timer decreasing
 		
 						// These five languages share the English bar label; only ru and ua have
 						// their own.
-						if (dd.EnglishLanguage || dd.FrenchLanguage || dd.chehia || dd.turke || dd.ruminia) {
+						if (GameManager.EnglishLanguage || GameManager.FrenchLanguage || GameManager.chehia || GameManager.turke || GameManager.ruminia) {
 			
 								// The rect's width is the timer itself, so the bar shrinks from
 								// the right as time runs out. A negative timer gives a negative
 								// width.
-								GUI.Box (new Rect (0, Screen.height - (Screen.width / 10), dd.gamingTimer, Screen.width / 10), "time out", timerBonusGame);
+								GUI.Box (new Rect (0, Screen.height - (Screen.width / 10), GameManager.gamingTimer, Screen.width / 10), "time out", timerBonusGame);
 			
 						}
-						if (dd.RussianLanguage) {
+						if (GameManager.RussianLanguage) {
 			
-								GUI.Box (new Rect (0, Screen.height - (Screen.width / 10), dd.gamingTimer, Screen.width / 10), "время на исходе", timerBonusGame);
+								GUI.Box (new Rect (0, Screen.height - (Screen.width / 10), GameManager.gamingTimer, Screen.width / 10), "время на исходе", timerBonusGame);
 			
 						}
-						if (dd.UkrainianLanguage) {
+						if (GameManager.UkrainianLanguage) {
 			
-								GUI.Box (new Rect (0, Screen.height - (Screen.width / 10), dd.gamingTimer, Screen.width / 10), "залишок часу", timerBonusGame);
+								GUI.Box (new Rect (0, Screen.height - (Screen.width / 10), GameManager.gamingTimer, Screen.width / 10), "залишок часу", timerBonusGame);
 			
 						}
 				}
 
 				// en 
 	
-				if (dd.EnglishLanguage) {
+				if (GameManager.EnglishLanguage) {
 		
-						if (!dd.ponyDie) {
+						if (!GameManager.ponyDie) {
 				
 								if (!recordUI) {
 						
@@ -158,7 +158,7 @@ public class gamePlayGUI : MonoBehaviour
 				
 								// The coins rect starts at x=0 and spans the full width. Its right
 								// alignment and right padding (width/32) come from coinsST.
-								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "coin: " + dd.ponyCoins, coinsST);
+								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "coin: " + GameManager.ponyCoins, coinsST);
 				
 				
 						}
@@ -167,7 +167,7 @@ public class gamePlayGUI : MonoBehaviour
 								// An empty bar at death is taken to mean the death was a timeout,
 								// so the title changes. Any other death shows the generic
 								// game-over text.
-								if (dd.gamingTimer <= 0) {	// bonus game timer decreasing
+								if (GameManager.gamingTimer <= 0) {	// bonus game timer decreasing
 
 										GUI.Box (new Rect (0, 0, Screen.width, Screen.height / 2), "Out of time!", endTxt);
 								}
@@ -193,14 +193,14 @@ public class gamePlayGUI : MonoBehaviour
 										// The menu button below uses the same size at y =
 										// height/1.4328 (about 0.70 of the height).
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "tap to restart", restartButton)) {
-												// The timer is refilled before the reload. dd is not
+												// The timer is refilled before the reload. GameManager is not
 												// reset by reloading the scene, so a timeout would
 												// otherwise carry into the next run as an
 												// already-empty bar.
-												dd.gamingTimer = Screen.width;
+												GameManager.gamingTimer = Screen.width;
 												// The counter is incremented only on restart; going
 												// to the menu does not count as a game played.
-												dd.gamesPlayed++;
+												GameManager.gamesPlayed++;
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "go to menu", restartButton)) {
@@ -219,8 +219,8 @@ public class gamePlayGUI : MonoBehaviour
 										GUI.Box (new Rect (Screen.width / 10, 0, Screen.width, Screen.width / 2), "Best Score: <color='red'>" + GameController.Scores + "</color>", endScoreTxt);
 					
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "tap to restart", restartButton)) {
-												dd.gamingTimer = Screen.width;
-												dd.gamesPlayed++;
+												GameManager.gamingTimer = Screen.width;
+												GameManager.gamesPlayed++;
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "go to menu", restartButton)) {
@@ -232,9 +232,9 @@ public class gamePlayGUI : MonoBehaviour
 
 
 				// ru
-				if (dd.RussianLanguage) {
+				if (GameManager.RussianLanguage) {
 		
-						if (!dd.ponyDie) {
+						if (!GameManager.ponyDie) {
 				
 								if (!recordUI) {
 						
@@ -245,7 +245,7 @@ public class gamePlayGUI : MonoBehaviour
 										GUI.Box (new Rect (Screen.width / 32, Screen.width / 64, Screen.width, 10), "Новый рекорд: <color='red'>" + GameController.Scores + "</color>", scoreST);
 								}
 				
-								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "монеты: " + dd.ponyCoins, coinsST);
+								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "монеты: " + GameManager.ponyCoins, coinsST);
 				
 				
 						}
@@ -253,7 +253,7 @@ public class gamePlayGUI : MonoBehaviour
 				
 								// As in the English block, an empty bar at death picks the timeout
 								// title.
-								if (dd.gamingTimer <= 0) { // bonus game timer decreasing
+								if (GameManager.gamingTimer <= 0) { // bonus game timer decreasing
 
 										GUI.Box (new Rect (0, 0, Screen.width, Screen.height / 2), "Время вышло!", endTxt);
 								}
@@ -269,8 +269,8 @@ public class gamePlayGUI : MonoBehaviour
 					
 					
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "заново", restartButton)) {
-												dd.gamingTimer = Screen.width;
-												dd.gamesPlayed++;
+												GameManager.gamingTimer = Screen.width;
+												GameManager.gamesPlayed++;
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "меню", restartButton)) {
@@ -283,8 +283,8 @@ public class gamePlayGUI : MonoBehaviour
 										GUI.Box (new Rect (Screen.width / 10, 0, Screen.width, Screen.width / 2), "Новый рекорд: <color='red'>" + GameController.Scores + "</color>", endScoreTxt);
 					
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "заново", restartButton)) {
-												dd.gamingTimer = Screen.width;
-												dd.gamesPlayed++;
+												GameManager.gamingTimer = Screen.width;
+												GameManager.gamesPlayed++;
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "меню", restartButton)) {
@@ -297,9 +297,9 @@ public class gamePlayGUI : MonoBehaviour
 
 
 				// fr
-				if (dd.FrenchLanguage) {
+				if (GameManager.FrenchLanguage) {
 		
-						if (!dd.ponyDie) {
+						if (!GameManager.ponyDie) {
 				
 								if (!recordUI) {
 						
@@ -310,13 +310,13 @@ public class gamePlayGUI : MonoBehaviour
 										GUI.Box (new Rect (Screen.width / 32, Screen.width / 64, Screen.width, 10), "Meilleur score: <color='red'>" + GameController.Scores + "</color>", scoreST);
 								}
 				
-								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "pièce: " + dd.ponyCoins, coinsST);
+								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "pièce: " + GameManager.ponyCoins, coinsST);
 				
 				
 						}
 						else {
 				
-								if (dd.gamingTimer <= 0) { // bonus game timer decreasing
+								if (GameManager.gamingTimer <= 0) { // bonus game timer decreasing
 
 										// French, Turkish, Czech and Romanian fall back to the
 										// English timeout text; only ru and ua have their own.
@@ -334,8 +334,8 @@ public class gamePlayGUI : MonoBehaviour
 					
 					
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "redémarrer", restartButton)) {
-												dd.gamingTimer = Screen.width;
-												dd.gamesPlayed++; // count times played game
+												GameManager.gamingTimer = Screen.width;
+												GameManager.gamesPlayed++; // count times played game
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "menu", restartButton)) {
@@ -348,8 +348,8 @@ public class gamePlayGUI : MonoBehaviour
 										GUI.Box (new Rect (Screen.width / 10, 0, Screen.width, Screen.width / 2), "Meilleur score: <color='red'>" + GameController.Scores + "</color>", endScoreTxt);
 					
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "redémarrer", restartButton)) {
-												dd.gamingTimer = Screen.width;
-												dd.gamesPlayed++;
+												GameManager.gamingTimer = Screen.width;
+												GameManager.gamesPlayed++;
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "menu", restartButton)) {
@@ -361,9 +361,9 @@ public class gamePlayGUI : MonoBehaviour
 
 
 				// turke
-				if (dd.turke) {
+				if (GameManager.turke) {
 		
-						if (!dd.ponyDie) {
+						if (!GameManager.ponyDie) {
 				
 								if (!recordUI) {
 						
@@ -374,13 +374,13 @@ public class gamePlayGUI : MonoBehaviour
 										GUI.Box (new Rect (Screen.width / 32, Screen.width / 64, Screen.width, 10), "yeni bir rekor: <color='red'>" + GameController.Scores + "</color>", scoreST);
 								}
 				
-								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "paralar: " + dd.ponyCoins, coinsST);
+								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "paralar: " + GameManager.ponyCoins, coinsST);
 				
 				
 						}
 						else {
 				
-								if (dd.gamingTimer <= 0) {
+								if (GameManager.gamingTimer <= 0) {
 
 										GUI.Box (new Rect (0, 0, Screen.width, Screen.height / 2), "Out of time!", endTxt);
 								}
@@ -396,8 +396,8 @@ public class gamePlayGUI : MonoBehaviour
 					
 					
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "yeniden", restartButton)) {
-												dd.gamingTimer = Screen.width;
-												dd.gamesPlayed++;
+												GameManager.gamingTimer = Screen.width;
+												GameManager.gamesPlayed++;
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "menü", restartButton)) {
@@ -410,8 +410,8 @@ public class gamePlayGUI : MonoBehaviour
 										GUI.Box (new Rect (Screen.width / 10, 0, Screen.width, Screen.width / 2), "yeni bir rekor: <color='red'>" + GameController.Scores + "</color>", endScoreTxt);
 					
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "yeniden", restartButton)) {
-												dd.gamingTimer = Screen.width;
-												dd.gamesPlayed++;
+												GameManager.gamingTimer = Screen.width;
+												GameManager.gamesPlayed++;
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "menü", restartButton)) {
@@ -422,9 +422,9 @@ public class gamePlayGUI : MonoBehaviour
 				}
 
 				// chehia
-				if (dd.chehia) {
+				if (GameManager.chehia) {
 		
-						if (!dd.ponyDie) {
+						if (!GameManager.ponyDie) {
 				
 								if (!recordUI) {
 						
@@ -435,13 +435,13 @@ public class gamePlayGUI : MonoBehaviour
 										GUI.Box (new Rect (Screen.width / 32, Screen.width / 64, Screen.width, 10), "nový záznam: <color='red'>" + GameController.Scores + "</color>", scoreST);
 								}
 				
-								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "mince : " + dd.ponyCoins, coinsST);
+								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "mince : " + GameManager.ponyCoins, coinsST);
 				
 				
 						}
 						else {
 				
-								if (dd.gamingTimer <= 0) {
+								if (GameManager.gamingTimer <= 0) {
 
 										GUI.Box (new Rect (0, 0, Screen.width, Screen.height / 2), "Out of time!", endTxt);
 								}
@@ -457,8 +457,8 @@ public class gamePlayGUI : MonoBehaviour
 					
 					
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "znovu ", restartButton)) {
-												dd.gamingTimer = Screen.width;
-												dd.gamesPlayed++;
+												GameManager.gamingTimer = Screen.width;
+												GameManager.gamesPlayed++;
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "menu", restartButton)) {
@@ -471,8 +471,8 @@ public class gamePlayGUI : MonoBehaviour
 										GUI.Box (new Rect (Screen.width / 10, 0, Screen.width, Screen.width / 2), "nový záznam: <color='red'>" + GameController.Scores + "</color>", endScoreTxt);
 					
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "znovu ", restartButton)) {
-												dd.gamingTimer = Screen.width;
-												dd.gamesPlayed++;
+												GameManager.gamingTimer = Screen.width;
+												GameManager.gamesPlayed++;
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "menu", restartButton)) {
@@ -483,9 +483,9 @@ public class gamePlayGUI : MonoBehaviour
 				}
 
 				// ruminia
-				if (dd.ruminia) {
+				if (GameManager.ruminia) {
 		
-						if (!dd.ponyDie) {
+						if (!GameManager.ponyDie) {
 				
 								if (!recordUI) {
 						
@@ -496,13 +496,13 @@ public class gamePlayGUI : MonoBehaviour
 										GUI.Box (new Rect (Screen.width / 32, Screen.width / 64, Screen.width, 10), "Un nou record: <color='red'>" + GameController.Scores + "</color>", scoreST);
 								}
 				
-								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "monede: " + dd.ponyCoins, coinsST);
+								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "monede: " + GameManager.ponyCoins, coinsST);
 				
 				
 						}
 						else {
 				
-								if (dd.gamingTimer <= 0) { // bonus game timer decreasing
+								if (GameManager.gamingTimer <= 0) { // bonus game timer decreasing
 
 										GUI.Box (new Rect (0, 0, Screen.width, Screen.height / 2), "Out of time!", endTxt);
 								}
@@ -518,8 +518,8 @@ public class gamePlayGUI : MonoBehaviour
 					
 					
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "din nou", restartButton)) {
-												dd.gamingTimer = Screen.width;
-												dd.gamesPlayed++;
+												GameManager.gamingTimer = Screen.width;
+												GameManager.gamesPlayed++;
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "meniu", restartButton)) {
@@ -532,8 +532,8 @@ public class gamePlayGUI : MonoBehaviour
 										GUI.Box (new Rect (Screen.width / 10, 0, Screen.width, Screen.width / 2), "Un nou record: <color='red'>" + GameController.Scores + "</color>", endScoreTxt);
 					
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "din nou", restartButton)) {
-												dd.gamingTimer = Screen.width;
-												dd.gamesPlayed++;
+												GameManager.gamingTimer = Screen.width;
+												GameManager.gamesPlayed++;
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "meniu", restartButton)) {
@@ -543,9 +543,9 @@ public class gamePlayGUI : MonoBehaviour
 						}
 				}
 				// ua
-				if (dd.UkrainianLanguage) {
+				if (GameManager.UkrainianLanguage) {
 		
-						if (!dd.ponyDie) {
+						if (!GameManager.ponyDie) {
 				
 								if (!recordUI) {
 						
@@ -556,13 +556,13 @@ public class gamePlayGUI : MonoBehaviour
 										GUI.Box (new Rect (Screen.width / 32, Screen.width / 64, Screen.width, 10), "новий рекорд: <color='red'>" + GameController.Scores + "</color>", scoreST);
 								}
 				
-								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "монети: " + dd.ponyCoins, coinsST);
+								GUI.Box (new Rect (0, Screen.width / 64, Screen.width, 10), "монети: " + GameManager.ponyCoins, coinsST);
 				
 				
 						}
 						else {
 				
-								if (dd.gamingTimer <= 0) {
+								if (GameManager.gamingTimer <= 0) {
 
 										GUI.Box (new Rect (0, 0, Screen.width, Screen.height / 2), "Час вийшов!", endTxt);
 								}
@@ -578,8 +578,8 @@ public class gamePlayGUI : MonoBehaviour
 					
 					
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "заново", restartButton)) {
-												dd.gamingTimer = Screen.width;
-												dd.gamesPlayed++;
+												GameManager.gamingTimer = Screen.width;
+												GameManager.gamesPlayed++;
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "меню", restartButton)) {
@@ -592,8 +592,8 @@ public class gamePlayGUI : MonoBehaviour
 										GUI.Box (new Rect (Screen.width / 10, 0, Screen.width, Screen.width / 2), "Новий рекорд: <color='red'>" + GameController.Scores + "</color>", endScoreTxt);
 					
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 2, Screen.width / 1.2307f, Screen.width / 4.92307f), "заново", restartButton)) {
-												dd.gamingTimer = Screen.width;
-												dd.gamesPlayed++;
+												GameManager.gamingTimer = Screen.width;
+												GameManager.gamesPlayed++;
 												Application.LoadLevel (Application.loadedLevel);
 										}
 										if (GUI.Button (new Rect (Screen.width/10.6666f, Screen.height / 1.4328f, Screen.width / 1.2307f, Screen.width / 4.92307f), "меню", restartButton)) {

@@ -25,7 +25,7 @@ public class mnIN : MonoBehaviour
         {
             // The last step may overshoot x = 0.
             gameObject.transform.position = new Vector2(0,0);
-            dd.hideButttons = false;
+            GameManager.hideButttons = false;
             Destroy(this);
         }
     }

@@ -17,7 +17,7 @@ public class mnOUT : MonoBehaviour {
 		
 		// Arrival at x = 1.8 sets ponySpawnAction, clears menuSlideRight and saves ponyNum before
 		// the object goes.
-		if (dd.menuSlideRight && !dd.gameStartInMenu) {
+		if (GameManager.menuSlideRight && !GameManager.gameStartInMenu) {
 			
 			if (gameObject.transform.position.x < 1.8f) {
 				gameObject.transform.position += new Vector3 (motionSpeed, 0, 0);
@@ -25,9 +25,9 @@ public class mnOUT : MonoBehaviour {
 			}
 			
 			if(gameObject.transform.position.x >= 1.8f) {
-				dd.ponySpawnAction = true;
-				dd.menuSlideRight = false;
-				PlayerPrefs.SetFloat("ponyNum", dd.ponyNum);
+				GameManager.ponySpawnAction = true;
+				GameManager.menuSlideRight = false;
+				PlayerPrefs.SetFloat("ponyNum", GameManager.ponyNum);
 				
 				Destroy(gameObject);
 			}
@@ -35,7 +35,7 @@ public class mnOUT : MonoBehaviour {
 		}
 		
 		// While the game is starting it keeps sliding, and at 1.8 the "load" scene is loaded.
-		if (dd.gameStartInMenu) {
+		if (GameManager.gameStartInMenu) {
 			
 			if (gameObject.transform.position.x < 1.8f) {
 				gameObject.transform.position += new Vector3 (motionSpeed, 0, 0);
@@ -45,7 +45,7 @@ public class mnOUT : MonoBehaviour {
 		}
 		
 		//load-----------------------------------
-		if (dd.gameStartInMenu) {
+		if (GameManager.gameStartInMenu) {
 			
 			if(gameObject.transform.position.x >= 1.8f) {
 				Application.LoadLevel("load");

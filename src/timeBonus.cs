@@ -13,20 +13,20 @@ public class timeBonus : MonoBehaviour {
 		transform.rotation = Quaternion.Euler(0f, 0f,Random.Range(0, 360));
 	}
 	void Update() {
-		if (dd.trackBonus) {
-			gameObject.transform.position += new Vector3 (dd.trackingSpeed, 0f, 0f);
+		if (GameManager.trackBonus) {
+			gameObject.transform.position += new Vector3 (GameManager.trackingSpeed, 0f, 0f);
 		}
 	}
 	void OnTriggerEnter2D(Collider2D col) {
 		if (col.gameObject.tag == "Player") {
-			dd.coinsCollected++;
-			dd.fastMotion = 8;
-			PlayerPrefs.SetFloat("coinsCollected",dd.coinsCollected);
+			GameManager.coinsCollected++;
+			GameManager.fastMotion = 8;
+			PlayerPrefs.SetFloat("coinsCollected",GameManager.coinsCollected);
 			blumObj.SetActive(true);
 			Destroy (gameObject);
 			// Unlike the bomb, alternativeDestroyerTimer is not set here, so it keeps its current
 			// value.
-			dd.alternativeDestroyer = true;
+			GameManager.alternativeDestroyer = true;
 		}
 	}
 }

@@ -63,7 +63,7 @@ public class GameTests
 		Assert.Equal("02", Digits("MainScores"));
 
 		Play.Catch(Spawner<bonusSpawner>().scoreBonus);
-		Assert.True(dd.scoreX2);
+		Assert.True(GameManager.scoreX2);
 		Play.Column(cloud: false);
 		Assert.Equal(6, GameController.Scores);
 	}
@@ -90,7 +90,7 @@ public class GameTests
 		GameController.Scores = 2;
 		Play.Column(cloud: true);
 		Assert.True(GameController.GameOver);
-		Assert.True(dd.ponyDie);
+		Assert.True(GameManager.ponyDie);
 		Assert.Equal(3, PlayerPrefs.GetInt("Record"));
 		Assert.Equal(Vector3.zero, Play.Find("ScoreScreen").transform.position);
 		Assert.Equal("03", Digits("ScoreDigits"));
@@ -123,12 +123,12 @@ public class GameTests
 		Play.Scene(3);
 		Engine.Frame(tap: true);
 		Play.Catch(Spawner<bonusSpawner>().lifesBonus);
-		Assert.True(dd.lifePl1);
+		Assert.True(GameManager.lifePl1);
 		Engine.Frame();
 		Assert.True(Play.Find("lifePl1").activeSelf);
 		Play.Column(cloud: true);
 		Assert.False(GameController.GameOver);
-		Assert.False(dd.lifePl1);
+		Assert.False(GameManager.lifePl1);
 		Assert.DoesNotContain(Engine.objects, o => o.tag == "Obstacle" && o.activeInHierarchy);
 		Fly(110);
 		Assert.DoesNotContain(Engine.objects, o => o.name == "Pipe(Clone)" && o.transform.position.x > 2);
@@ -168,8 +168,8 @@ public class GameTests
 		Play.Scene(3);
 		Engine.Frame(tap: true);
 		Engine.Frames(10);
-		Assert.True(dd.gamingTimer < Screen.width);
-		dd.gamingTimer = 0.1f;
+		Assert.True(GameManager.gamingTimer < Screen.width);
+		GameManager.gamingTimer = 0.1f;
 		Engine.Frames(2);
 		Assert.True(GameController.GameOver);
 		Assert.True(Play.Drawn("Out of time!"));
@@ -180,27 +180,27 @@ public class GameTests
 	{
 		Play.Scene(3);
 		var spawner = Spawner<SPAWNERbonuses>();
-		dd.gamingTimer = 100;
+		GameManager.gamingTimer = 100;
 		Play.Catch(spawner.clocsBonus);
-		Assert.True(dd.gamingTimer > 100);
+		Assert.True(GameManager.gamingTimer > 100);
 		Assert.Equal(1, PlayerPrefs.GetFloat("recordsCollected"));
 
 		Play.Catch(spawner.paperBonus);
 		Assert.Equal(3, Time.timeScale);
 		Assert.Equal(1, PlayerPrefs.GetFloat("coinsCollected"));
-		dd.fastMotion = 0;
+		GameManager.fastMotion = 0;
 
 		Play.Catch(spawner.featherBonus);
 		Engine.Frame();
 		Assert.Equal(0.4f, Time.timeScale);
 		Assert.True(Play.Find("freeze").activeSelf);
 		Assert.Equal(1, PlayerPrefs.GetFloat("lightsCollected"));
-		dd.slowMotion = 0;
+		GameManager.slowMotion = 0;
 
 		Play.Catch(spawner.bellBonus);
-		Assert.InRange(dd.ponyCoins, 5, 24);
+		Assert.InRange(GameManager.ponyCoins, 5, 24);
 		Engine.Frame();
-		Assert.Equal("+" + dd.ponyCoins + "$", Play.Find("bellCoins").GetComponent<TextMesh>().text);
+		Assert.Equal("+" + GameManager.ponyCoins + "$", Play.Find("bellCoins").GetComponent<TextMesh>().text);
 		Assert.Equal(1, PlayerPrefs.GetFloat("crystallCollected"));
 
 		Play.Column(cloud: false);
@@ -216,10 +216,10 @@ public class GameTests
 		var coin = Engine.objects.First(o => o.name == "coin");
 		coin.transform.position = Bird.transform.position;
 		Engine.Frame();
-		Assert.Equal(1, dd.ponyCoins);
+		Assert.Equal(1, GameManager.ponyCoins);
 
 		Play.Catch(Spawner<bonusSpawner>().coinsBonus);
-		Assert.True(dd.coinsX2);
+		Assert.True(GameManager.coinsX2);
 		Engine.Frame();
 		Assert.True(Play.Find("coinsX2").activeSelf);
 		var pipe = Play.Find("GameController").GetComponent<PipeGenerator>().PipePrefab;
@@ -227,14 +227,14 @@ public class GameTests
 		Engine.Frame();
 		Engine.objects.First(o => o.name == "gold" && o.transform.parent == column.transform).transform.position = Bird.transform.position;
 		Engine.Frame();
-		Assert.Equal(7, dd.ponyCoins);
-		Assert.True(dd.trackCoin);
+		Assert.Equal(7, GameManager.ponyCoins);
+		Assert.True(GameManager.trackCoin);
 		Engine.Frame();
-		Assert.False(dd.trackCoin);
+		Assert.False(GameManager.trackCoin);
 
-		dd.timeTorefCoins = 0.01f;
+		GameManager.timeTorefCoins = 0.01f;
 		Engine.Frames(3);
-		Assert.False(dd.coinsX2);
+		Assert.False(GameManager.coinsX2);
 		Assert.False(Play.Find("coinsX2").activeSelf);
 	}
 
@@ -265,12 +265,12 @@ public class GameTests
 	public void ACaughtSnowflakeIsCountedAndSaved()
 	{
 		Play.Scene(3, prefs: () => PlayerPrefs.SetFloat("snowFlakes", 4));
-		dd.timeToSpawn = 0;
+		GameManager.timeToSpawn = 0;
 		Engine.Frames(2);
 		var snowflake = Engine.objects.First(o => o.name == "snowflake(Clone)");
 		snowflake.transform.position = Bird.transform.position;
 		Engine.Frame();
-		Assert.Equal(5, dd.snowFlakes);
+		Assert.Equal(5, GameManager.snowFlakes);
 		Assert.Equal(5, PlayerPrefs.GetFloat("snowFlakes"));
 		Assert.DoesNotContain(Engine.objects, o => o.name == "snowflake(Clone)");
 	}
@@ -283,7 +283,7 @@ public class GameTests
 		Play.Column(cloud: true);
 		Play.Click("tap to restart");
 		Engine.Frame();
-		Assert.Equal(1, dd.gamesPlayed);
+		Assert.Equal(1, GameManager.gamesPlayed);
 		Assert.False(GameController.GameOver);
 
 		Engine.Frame(tap: true);
@@ -297,7 +297,7 @@ public class GameTests
 		Engine.Frame(clickAt: new Vector2(Screen.width / 2, 720));
 		Engine.Frame();
 		Assert.False(GameController.GameOver);
-		Assert.Equal(1, dd.gamesPlayed);
+		Assert.Equal(1, GameManager.gamesPlayed);
 	}
 
 	[Fact]
@@ -305,12 +305,12 @@ public class GameTests
 	{
 		Play.Scene(3);
 		var night = Play.Find("night").GetComponent<SpriteRenderer>();
-		var phases = new List<float> { dd.viewTime };
+		var phases = new List<float> { GameManager.viewTime };
 		for (int i = 0; i < 250 * 50; i++)
 		{
 			Engine.Frame();
-			if (dd.viewTime != phases.Last()) phases.Add(dd.viewTime);
-			if (dd.viewTime == 2) Assert.True(night.color.a < 0.01f);
+			if (GameManager.viewTime != phases.Last()) phases.Add(GameManager.viewTime);
+			if (GameManager.viewTime == 2) Assert.True(night.color.a < 0.01f);
 		}
 		Assert.True(phases.Count >= 3);
 		for (int i = 1; i < phases.Count; i++) Assert.Equal(phases[i - 1] % 3 + 1, phases[i]);

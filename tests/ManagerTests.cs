@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>dd's rules that every screen rests on, and the screens of scenes 0 and 2.</summary>
+/// <summary>GameManager's rules that every screen rests on, and the screens of scenes 0 and 2.</summary>
 public class ManagerTests
 {
 	[Fact]
@@ -16,7 +16,7 @@ public class ManagerTests
 		foreach (var (language, flag) in cases)
 		{
 			Play.Scene(0, language);
-			Assert.Equal(new[] { flag }, flags.Where(f => (bool)typeof(dd).GetField(f).GetValue(null)));
+			Assert.Equal(new[] { flag }, flags.Where(f => (bool)typeof(GameManager).GetField(f).GetValue(null)));
 		}
 	}
 
@@ -24,9 +24,9 @@ public class ManagerTests
 	public void UpgradeLevelsHaveAFloorOfOneThatIsSaved()
 	{
 		Play.Scene(0, prefs: () => PlayerPrefs.SetInt("updateCoins", 3));
-		Assert.Equal(1, dd.updatePapes);
+		Assert.Equal(1, GameManager.updatePapes);
 		Assert.Equal(1, PlayerPrefs.GetInt("updatePapes"));
-		Assert.Equal(3, dd.updateCoins);
+		Assert.Equal(3, GameManager.updateCoins);
 	}
 
 	[Fact]
@@ -34,15 +34,15 @@ public class ManagerTests
 	{
 		Play.Scene(0, prefs: () => PlayerPrefs.SetFloat("coinsCollected", 190));
 		Engine.Frames(3);
-		Assert.Equal(150, dd.ponyCoins);
+		Assert.Equal(150, GameManager.ponyCoins);
 		Assert.Equal(1, PlayerPrefs.GetFloat("coinsPriseSet"));
 
-		dd.recordsCollected = 130;
+		GameManager.recordsCollected = 130;
 		Engine.Frame();
-		dd.recordsCollected = 100;
+		GameManager.recordsCollected = 100;
 		Engine.Frame();
-		Assert.Equal(250, dd.ponyCoins);
-		Assert.Equal(0, dd.recordsCollected);
+		Assert.Equal(250, GameManager.ponyCoins);
+		Assert.Equal(0, GameManager.recordsCollected);
 		Assert.Equal(250, PlayerPrefs.GetFloat("ponyCoins"));
 	}
 
@@ -50,7 +50,7 @@ public class ManagerTests
 	public void SlowMotionSlowsTimeUnderTheFreezeOverlayAndFastMotionSpeedsItUp()
 	{
 		Play.Scene(0);
-		dd.slowMotion = 0.1f;
+		GameManager.slowMotion = 0.1f;
 		Engine.Frame();
 		Assert.Equal(0.4f, Time.timeScale);
 		Assert.True(Play.Find("freeze").activeSelf);
@@ -58,10 +58,10 @@ public class ManagerTests
 		Assert.Equal(1, Time.timeScale);
 		Assert.False(Play.Find("freeze").activeSelf);
 
-		dd.fastMotion = 1;
+		GameManager.fastMotion = 1;
 		Engine.Frame();
 		Assert.Equal(3, Time.timeScale);
-		dd.slowMotion = 0.1f;
+		GameManager.slowMotion = 0.1f;
 		Engine.Frames(40);
 		Assert.Equal(0.4f, Time.timeScale);
 		Engine.Frames(20);

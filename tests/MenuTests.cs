@@ -17,7 +17,7 @@ public class MenuTests
 	{
 		Menu();
 		Play.Click(">");
-		Assert.Equal(2, dd.ponyNum);
+		Assert.Equal(2, GameManager.ponyNum);
 		Engine.Frame();
 		Assert.Empty(Engine.gui);
 		Engine.Frames(100);
@@ -29,7 +29,7 @@ public class MenuTests
 		Engine.Frames(100);
 		Play.Click("<");
 		Engine.Frames(100);
-		Assert.Equal(20, dd.ponyNum);
+		Assert.Equal(20, GameManager.ponyNum);
 		Assert.Equal(20, PlayerPrefs.GetFloat("ponyNum"));
 		Assert.True(Play.Drawn("unlock for 1000"));
 	}
@@ -48,8 +48,8 @@ public class MenuTests
 		Play.Click(">");
 		Engine.Frames(100);
 		Play.Click("unlock for 150");
-		Assert.Equal(50, dd.ponyCoins);
-		Assert.Equal(0, dd.ponyACT3);
+		Assert.Equal(50, GameManager.ponyCoins);
+		Assert.Equal(0, GameManager.ponyACT3);
 		Assert.Equal(0, PlayerPrefs.GetFloat("ponyACT3"));
 	}
 
@@ -72,7 +72,7 @@ public class MenuTests
 		Play.Click("leaderboard");
 		Engine.Frame();
 		Assert.True(Social.localUser.authenticated);
-		Assert.Equal(12, PlayGamesPlatform.Instance.best[dd.gpsLeaderBoardsCode]);
+		Assert.Equal(12, PlayGamesPlatform.Instance.best[GameManager.gpsLeaderBoardsCode]);
 		Assert.Contains("12", PlayGamesPlatform.Instance.shown);
 
 		PlayGamesPlatform.Instance.holdReplies = true;
@@ -96,7 +96,7 @@ public class MenuTests
 		Assert.Equal("Потрібно більше сніжинок!", Play.Find("snowfText").GetComponent<TextMesh>().text);
 		Assert.True(Play.Find("snowflakeWindow").activeSelf);
 
-		dd.snowFlakes = 35;
+		GameManager.snowFlakes = 35;
 		Engine.Frame();
 		Assert.Equal("Готово!", Play.Find("snowfText").GetComponent<TextMesh>().text);
 		Play.Click("сніжинки");

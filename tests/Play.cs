@@ -11,7 +11,7 @@ using Xunit;
 /// <summary>Starts a scene as the example builds it, with fresh PlayerPrefs and static state, and plays it.</summary>
 public static class Play
 {
-	static readonly Dictionary<FieldInfo, object> initial = typeof(dd).GetFields(BindingFlags.Public | BindingFlags.Static).ToDictionary(f => f, f => f.GetValue(null));
+	static readonly Dictionary<FieldInfo, object> initial = typeof(GameManager).GetFields(BindingFlags.Public | BindingFlags.Static).ToDictionary(f => f, f => f.GetValue(null));
 
 	public static void Scene(int scene, SystemLanguage language = SystemLanguage.English, Action prefs = null)
 	{

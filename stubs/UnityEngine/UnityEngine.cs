@@ -126,7 +126,7 @@ namespace UnityEngine
 		public static void SetInt(string key, int value) => Set(key, value);
 		public static void SetFloat(string key, float value) => Set(key, value);
 		public static void SetString(string key, string value) => Set(key, value);
-		/// <summary>Writes the file only when a value changes: dd saves the coins every frame after a death.</summary>
+		/// <summary>Writes the file only when a value changes: GameManager saves the coins every frame after a death.</summary>
 		static void Set(string key, object value)
 		{
 			if (values.TryGetValue(key, out var was) && was.Equals(value)) return;
