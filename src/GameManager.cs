@@ -72,9 +72,9 @@ public class GameManager : MonoBehaviour
 	public static bool EnglishLanguage;
 	public static bool RussianLanguage;
 	public static bool FrenchLanguage;
-	public static bool turke;
-	public static bool chehia;
-	public static bool ruminia;
+	public static bool TurkishLanguage;
+	public static bool CzechLanguage;
+	public static bool RomanianLanguage;
 	public static bool UkrainianLanguage;
 	public static int pLang;
 	public static bool ponyDie;
@@ -255,72 +255,72 @@ public class GameManager : MonoBehaviour
 				RussianLanguage = true;
 				EnglishLanguage = false;
 				FrenchLanguage = false;
-				turke = false;
-				chehia = false;
-				ruminia = false;
+				TurkishLanguage = false;
+				CzechLanguage = false;
+				RomanianLanguage = false;
 				UkrainianLanguage = false;
 			}
 			if(Application.systemLanguage == SystemLanguage.English) {
 				RussianLanguage = false;
 				EnglishLanguage = true;
 				FrenchLanguage = false;
-				turke = false;
-				chehia = false;
-				ruminia = false;
+				TurkishLanguage = false;
+				CzechLanguage = false;
+				RomanianLanguage = false;
 				UkrainianLanguage = false;
 			}
 			if(Application.systemLanguage == SystemLanguage.French) {
 				RussianLanguage = false;
 				EnglishLanguage = false;
 				FrenchLanguage = true;
-				turke = false;
-				chehia = false;
-				ruminia = false;
+				TurkishLanguage = false;
+				CzechLanguage = false;
+				RomanianLanguage = false;
 				UkrainianLanguage = false;
 			}
 			if(Application.systemLanguage == SystemLanguage.Turkish) {
 				RussianLanguage = false;
 				EnglishLanguage = false;
 				FrenchLanguage = false;
-				turke = true;
-				chehia = false;
-				ruminia = false;
+				TurkishLanguage = true;
+				CzechLanguage = false;
+				RomanianLanguage = false;
 				UkrainianLanguage = false;
 			}
 			if(Application.systemLanguage == SystemLanguage.Czech) {
 				RussianLanguage = false;
 				EnglishLanguage = false;
 				FrenchLanguage = false;
-				turke = false;
-				chehia = true;
-				ruminia = false;
+				TurkishLanguage = false;
+				CzechLanguage = true;
+				RomanianLanguage = false;
 				UkrainianLanguage = false;
 			}
 			if(Application.systemLanguage == SystemLanguage.Romanian) {
 				RussianLanguage = false;
 				EnglishLanguage = false;
 				FrenchLanguage = false;
-				turke = false;
-				chehia = false;
-				ruminia = true;
+				TurkishLanguage = false;
+				CzechLanguage = false;
+				RomanianLanguage = true;
 				UkrainianLanguage = false;
 			}
 			if(Application.systemLanguage == SystemLanguage.Ukrainian) {
 				RussianLanguage = false;
 				EnglishLanguage = false;
 				FrenchLanguage = false;
-				turke = false;
-				chehia = false;
-				ruminia = false;
+				TurkishLanguage = false;
+				CzechLanguage = false;
+				RomanianLanguage = false;
 				UkrainianLanguage = true;
 			}
 		}else{
 			RussianLanguage = false;
 			EnglishLanguage = true;
 			FrenchLanguage = false;
-			turke = false;
-			chehia = false;
-			ruminia = false;
+			TurkishLanguage = false;
+			CzechLanguage = false;
+			RomanianLanguage = false;
 			UkrainianLanguage = false;
 		}
 	}

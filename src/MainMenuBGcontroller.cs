@@ -48,15 +48,15 @@ public class MainMenuBGcontroller : MonoBehaviour {
 					tmmm.text = "Besoin de plus flocons!";
 				}
 
-				if(GameManager.turke) {
+				if(GameManager.TurkishLanguage) {
 					tmmm.text =  "Küçük kar taneleri!";
 				}
 
-				if(GameManager.chehia) {
+				if(GameManager.CzechLanguage) {
 					tmmm.text = "Malé sněhové vločky!";
 				}
 
-				if(GameManager.ruminia) {
+				if(GameManager.RomanianLanguage) {
 					tmmm.text = "Fulgi de zăpadă mic!";
 				}
 
@@ -90,15 +90,15 @@ public class MainMenuBGcontroller : MonoBehaviour {
 					tmm.text = "Prêt!";
 				}
 				
-				if(GameManager.turke) {
+				if(GameManager.TurkishLanguage) {
 					tmm.text = "Hazır!";
 				}
 				
-				if(GameManager.chehia) {
+				if(GameManager.CzechLanguage) {
 					tmm.text = "Připravený!";
 				}
 				
-				if(GameManager.ruminia) {
+				if(GameManager.RomanianLanguage) {
 					tmm.text = "Gata!";
 				}
 				

@@ -41,16 +41,16 @@ public class asLoad : MonoBehaviour {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "сhargement", loadTextStyle);
 		}
 		
-		if(GameManager.turke) {
+		if(GameManager.TurkishLanguage) {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "yükleme", loadTextStyle);
 		}
 		
-		// The chehia flag shows the English word.
-		if(GameManager.chehia) {
+		// The CzechLanguage flag shows the English word.
+		if(GameManager.CzechLanguage) {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "loading", loadTextStyle);
 		}
 		
-		if(GameManager.ruminia) {
+		if(GameManager.RomanianLanguage) {
 			GUI.Box (new Rect (0, Screen.height/1.2207f, Screen.width, 500), "încărcare", loadTextStyle);
 		}
 		

@@ -116,7 +116,7 @@ public class gamePlayGUI : MonoBehaviour
 		
 						// These five languages share the English bar label; only ru and ua have
 						// their own.
-						if (GameManager.EnglishLanguage || GameManager.FrenchLanguage || GameManager.chehia || GameManager.turke || GameManager.ruminia) {
+						if (GameManager.EnglishLanguage || GameManager.FrenchLanguage || GameManager.CzechLanguage || GameManager.TurkishLanguage || GameManager.RomanianLanguage) {
 			
 								// The rect's width is the timer itself, so the bar shrinks from
 								// the right as time runs out. A negative timer gives a negative
@@ -360,8 +360,8 @@ public class gamePlayGUI : MonoBehaviour
 				}
 
 
-				// turke
-				if (GameManager.turke) {
+				// TurkishLanguage
+				if (GameManager.TurkishLanguage) {
 		
 						if (!GameManager.ponyDie) {
 				
@@ -421,8 +421,8 @@ public class gamePlayGUI : MonoBehaviour
 						}
 				}
 
-				// chehia
-				if (GameManager.chehia) {
+				// CzechLanguage
+				if (GameManager.CzechLanguage) {
 		
 						if (!GameManager.ponyDie) {
 				
@@ -482,8 +482,8 @@ public class gamePlayGUI : MonoBehaviour
 						}
 				}
 
-				// ruminia
-				if (GameManager.ruminia) {
+				// RomanianLanguage
+				if (GameManager.RomanianLanguage) {
 		
 						if (!GameManager.ponyDie) {
 				

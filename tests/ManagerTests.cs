@@ -10,9 +10,9 @@ public class ManagerTests
 	{
 		var cases = new[] {
 			(SystemLanguage.Russian, "RussianLanguage"), (SystemLanguage.English, "EnglishLanguage"), (SystemLanguage.French, "FrenchLanguage"),
-			(SystemLanguage.Turkish, "turke"), (SystemLanguage.Czech, "chehia"), (SystemLanguage.Romanian, "ruminia"),
+			(SystemLanguage.Turkish, "TurkishLanguage"), (SystemLanguage.Czech, "CzechLanguage"), (SystemLanguage.Romanian, "RomanianLanguage"),
 			(SystemLanguage.Ukrainian, "UkrainianLanguage"), (SystemLanguage.German, "EnglishLanguage") };
-		var flags = new[] { "RussianLanguage", "EnglishLanguage", "FrenchLanguage", "turke", "chehia", "ruminia", "UkrainianLanguage" };
+		var flags = new[] { "RussianLanguage", "EnglishLanguage", "FrenchLanguage", "TurkishLanguage", "CzechLanguage", "RomanianLanguage", "UkrainianLanguage" };
 		foreach (var (language, flag) in cases)
 		{
 			Play.Scene(0, language);
