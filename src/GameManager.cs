@@ -405,29 +405,24 @@ public class GameManager : MonoBehaviour
 		}
 		// Each flag spawns at most one sound object per frame and is then cleared. Several
 		// requests of the same kind in one frame produce a single sound.
-		GameObject gameObject;
 		if(coinAudio) {
-			gameObject = (GameObject)Instantiate(coinSound, base.transform.position, base.transform.rotation);
+			Instantiate(coinSound, transform.position, transform.rotation);
 			coinAudio = false;
 		}
-		GameObject gameObject2;
 		if(wingAudio) {
-			gameObject2 = (GameObject)Instantiate(wingSound, base.transform.position, base.transform.rotation);
+			Instantiate(wingSound, transform.position, transform.rotation);
 			wingAudio = false;
 		}
-		GameObject gameObject3;
 		if(dieAudio) {
-			gameObject3 = (GameObject)Instantiate(dieSound, base.transform.position, base.transform.rotation);
+			Instantiate(dieSound, transform.position, transform.rotation);
 			dieAudio = false;
 		}
-		GameObject gameObject4;
 		if(hitAudio) {
-			gameObject4 = (GameObject)Instantiate(hitSound, base.transform.position, base.transform.rotation);
+			Instantiate(hitSound, transform.position, transform.rotation);
 			hitAudio = false;
 		}
-		GameObject gameObject6;
 		if(pointAudio) {
-			gameObject6 = (GameObject)Instantiate(pointSound, base.transform.position, base.transform.rotation);
+			Instantiate(pointSound, transform.position, transform.rotation);
 			pointAudio = false;
 		}
 		// A spawn places the enemy at x = 5 with a random height, and in season 0 it may also drop
@@ -439,14 +434,13 @@ public class GameManager : MonoBehaviour
 				// Snowflakes spawn only while fewer than 35 have been collected. At 35 or more,
 				// the bonus object is hidden instead.
 				if(snowFlakes < 35.0f) {
-					GameObject gameObject7 = snowflakeOBJ;
-					Vector3 vector = new Vector3(4.0f, Random.Range(-0.6f, 1.1f), 0f);
+					Vector3 spawnPosition = new Vector3(4.0f, Random.Range(-0.6f, 1.1f), 0f);
 					// The manager goes to the snowflake point for the spawn and back, so characters and
 					// sounds instantiated afterwards at this transform appear where they did before.
-					Vector3 home = base.transform.position;
-					base.transform.position = vector;
-					GameObject gameObject8 = (GameObject)Instantiate(gameObject7, vector, base.transform.rotation);
-					base.transform.position = home;
+					Vector3 home = transform.position;
+					transform.position = spawnPosition;
+					Instantiate(snowflakeOBJ, spawnPosition, transform.rotation);
+					transform.position = home;
 				}else{
 					snowflakeBonus.SetActive(false);
 				}
@@ -494,85 +488,85 @@ public class GameManager : MonoBehaviour
 		// slot, nothing spawns, but the request is still cleared.
 		if(ponySpawnAction) {
 			if(ponyNum == 1.0f) {
-				GameObject gameObject8 = (GameObject)Instantiate(pony1, base.transform.position, base.transform.rotation);
+				Instantiate(pony1, transform.position, transform.rotation);
 			}
 			if(ponyNum == 2.0f) {
-				GameObject gameObject9 = (GameObject)Instantiate(pony2, base.transform.position, base.transform.rotation);
+				Instantiate(pony2, transform.position, transform.rotation);
 			}
 			if(ponyNum == 3.0f) {
-				GameObject gameObject10 = (GameObject)Instantiate(pony3, base.transform.position, base.transform.rotation);
+				Instantiate(pony3, transform.position, transform.rotation);
 			}
 			if(ponyNum == 4.0f) {
-				GameObject gameObject11 = (GameObject)Instantiate(pony4, base.transform.position, base.transform.rotation);
+				Instantiate(pony4, transform.position, transform.rotation);
 			}
 			if(ponyNum == 5.0f) {
-				GameObject gameObject12 = (GameObject)Instantiate(pony5, base.transform.position, base.transform.rotation);
+				Instantiate(pony5, transform.position, transform.rotation);
 			}
 			if(ponyNum == 6.0f) {
-				GameObject gameObject13 = (GameObject)Instantiate(pony6, base.transform.position, base.transform.rotation);
+				Instantiate(pony6, transform.position, transform.rotation);
 			}
 			if(ponyNum == 7.0f) {
-				GameObject gameObject14 = (GameObject)Instantiate(pony7, base.transform.position, base.transform.rotation);
+				Instantiate(pony7, transform.position, transform.rotation);
 			}
 			if(ponyNum == 8.0f) {
-				GameObject gameObject15 = (GameObject)Instantiate(pony8, base.transform.position, base.transform.rotation);
+				Instantiate(pony8, transform.position, transform.rotation);
 			}
 			if(ponyNum == 9.0f) {
-				GameObject gameObject16 = (GameObject)Instantiate(pony9, base.transform.position, base.transform.rotation);
+				Instantiate(pony9, transform.position, transform.rotation);
 			}
 			if(ponyNum == 10.0f) {
-				GameObject gameObject17 = (GameObject)Instantiate(pony10, base.transform.position, base.transform.rotation);
+				Instantiate(pony10, transform.position, transform.rotation);
 			}
 			if(ponyNum == 11.0f) {
-				GameObject gameObject18 = (GameObject)Instantiate(pony11, base.transform.position, base.transform.rotation);
+				Instantiate(pony11, transform.position, transform.rotation);
 			}
 			if(ponyNum == 12.0f) {
-				GameObject gameObject19 = (GameObject)Instantiate(pony12, base.transform.position, base.transform.rotation);
+				Instantiate(pony12, transform.position, transform.rotation);
 			}
 			if(ponyNum == 13.0f) {
-				GameObject gameObject20 = (GameObject)Instantiate(pony13, base.transform.position, base.transform.rotation);
+				Instantiate(pony13, transform.position, transform.rotation);
 			}
 			if(ponyNum == 14.0f) {
-				GameObject gameObject21 = (GameObject)Instantiate(pony14, base.transform.position, base.transform.rotation);
+				Instantiate(pony14, transform.position, transform.rotation);
 			}
 			if(ponyNum == 15.0f) {
-				GameObject gameObject22 = (GameObject)Instantiate(pony15, base.transform.position, base.transform.rotation);
+				Instantiate(pony15, transform.position, transform.rotation);
 			}
 			if(ponyNum == 16.0f) {
-				GameObject gameObject23 = (GameObject)Instantiate(pony16, base.transform.position, base.transform.rotation);
+				Instantiate(pony16, transform.position, transform.rotation);
 			}
 			if(ponyNum == 17.0f) {
-				GameObject gameObject24 = (GameObject)Instantiate(pony17, base.transform.position, base.transform.rotation);
+				Instantiate(pony17, transform.position, transform.rotation);
 			}
 			if(ponyNum == 18.0f) {
-				GameObject gameObject25 = (GameObject)Instantiate(pony18, base.transform.position, base.transform.rotation);
+				Instantiate(pony18, transform.position, transform.rotation);
 			}
 			if(ponyNum == 19.0f) {
-				GameObject gameObject26 = (GameObject)Instantiate(pony19, base.transform.position, base.transform.rotation);
+				Instantiate(pony19, transform.position, transform.rotation);
 			}
 			if(ponyNum == 20.0f) {
-				GameObject gameObject27 = (GameObject)Instantiate(pony20, base.transform.position, base.transform.rotation);
+				Instantiate(pony20, transform.position, transform.rotation);
 			}
 			if(ponyNum == 21.0f) {
-				GameObject gameObject28 = (GameObject)Instantiate(pony21, base.transform.position, base.transform.rotation);
+				Instantiate(pony21, transform.position, transform.rotation);
 			}
 			if(ponyNum == 22.0f) {
-				GameObject gameObject29 = (GameObject)Instantiate(pony22, base.transform.position, base.transform.rotation);
+				Instantiate(pony22, transform.position, transform.rotation);
 			}
 			if(ponyNum == 23.0f) {
-				GameObject gameObject30 = (GameObject)Instantiate(pony23, base.transform.position, base.transform.rotation);
+				Instantiate(pony23, transform.position, transform.rotation);
 			}
 			if(ponyNum == 24.0f) {
-				GameObject gameObject31 = (GameObject)Instantiate(pony24, base.transform.position, base.transform.rotation);
+				Instantiate(pony24, transform.position, transform.rotation);
 			}
 			if(ponyNum == 25.0f) {
-				GameObject gameObject32 = (GameObject)Instantiate(pony25, base.transform.position, base.transform.rotation);
+				Instantiate(pony25, transform.position, transform.rotation);
 			}
 			if(ponyNum == 26.0f) {
-				GameObject gameObject33 = (GameObject)Instantiate(pony26, base.transform.position, base.transform.rotation);
+				Instantiate(pony26, transform.position, transform.rotation);
 			}
 			if(ponyNum == 27.0f) {
-				GameObject gameObject34 = (GameObject)Instantiate(pony27, base.transform.position, base.transform.rotation);
+				Instantiate(pony27, transform.position, transform.rotation);
 			}
 			ponySpawnAction = false;
 		}

@@ -37,12 +37,11 @@ public class SPAWNERbonuses : MonoBehaviour {
 				// Timer resets before spawning, so each clock pickup is at most one frame late,
 				// never doubled.
 				timeClocsBonus = Random.Range (5f,10f);
-				GameObject bonus = clocsBonus;
 				Vector3 spawnPosition = new Vector3 (4f, Random.Range (-0.6f, 1.1f), 0f);
 				// The spawner moves to each spawn point, so rotation and position follow the last
 				// spawn.
 				transform.position = spawnPosition;
-				GameObject bonusInst = (GameObject)Instantiate (bonus, spawnPosition, transform.rotation);
+				Instantiate (clocsBonus, spawnPosition, transform.rotation);
 			}
 			if (timeOtherBonus > 0) {
 				timeOtherBonus -= 1 * Time.deltaTime;
@@ -51,28 +50,24 @@ public class SPAWNERbonuses : MonoBehaviour {
 				// feather, (2.1,3.1] bell, (3.1,4.1] bomb. A draw of exactly 0.1 spawns nothing.
 				bonusNum = Random.Range (0.1f, 4.1f);
 				if (bonusNum > 0.1f && bonusNum <= 1.1f) {
-					GameObject bonus = paperBonus;
 					Vector3 spawnPosition = new Vector3 (4f, Random.Range (-0.6f, 1.1f), 0f);
 					transform.position = spawnPosition;
-					GameObject bonusInst = (GameObject)Instantiate (bonus, spawnPosition, transform.rotation);
+					Instantiate (paperBonus, spawnPosition, transform.rotation);
 				}
 				if (bonusNum > 1.1f && bonusNum <= 2.1f) {
-					GameObject bonus = featherBonus;
 					Vector3 spawnPosition = new Vector3 (4f, Random.Range (-0.6f, 1.1f), 0f);
 					transform.position = spawnPosition;
-					GameObject bonusInst = (GameObject)Instantiate (bonus, spawnPosition, transform.rotation);
+					Instantiate (featherBonus, spawnPosition, transform.rotation);
 				}
 				if (bonusNum > 2.1f && bonusNum <= 3.1f) {
-					GameObject bonus = bellBonus;
 					Vector3 spawnPosition = new Vector3 (4f, Random.Range (-0.6f, 1.1f), 0f);
 					transform.position = spawnPosition;
-					GameObject bonusInst = (GameObject)Instantiate (bonus, spawnPosition, transform.rotation);
+					Instantiate (bellBonus, spawnPosition, transform.rotation);
 				}
 				if (bonusNum > 3.1f && bonusNum <= 4.1f) {
-					GameObject bonus = bombBonus;
 					Vector3 spawnPosition = new Vector3 (4f, Random.Range (-0.6f, 1.1f), 0f);
 					transform.position = spawnPosition;
-					GameObject bonusInst = (GameObject)Instantiate (bonus, spawnPosition, transform.rotation);
+					Instantiate (bombBonus, spawnPosition, transform.rotation);
 				}
 				// Reset happens even when no band matched, so the next attempt is still 15 to 30
 				// seconds away.

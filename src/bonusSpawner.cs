@@ -40,26 +40,23 @@ public class bonusSpawner : MonoBehaviour {
 			randomBonus = Random.Range (0.1f, 3.1f);
 
 			if(randomBonus >= 0.1f && randomBonus < 1.1f) {
-				GameObject prefab = this.coinsBonus;
 				Vector3 instantiatePosition = new Vector3(4.0f, Random.Range(-0.6f, 1.1f), 0);
 				// The spawner moves to the spawn point as well, and the clone takes the spawner's
 				// rotation.
 				this.gameObject.transform.position = instantiatePosition;
-				GameObject clone = (GameObject)GameObject.Instantiate(prefab, instantiatePosition, this.gameObject.transform.rotation);
+				GameObject.Instantiate(this.coinsBonus, instantiatePosition, this.gameObject.transform.rotation);
 			}
 
 			if(randomBonus >= 1.1f && randomBonus < 2.1f) {
-				GameObject prefab = this.scoreBonus;
 				Vector3 instantiatePosition = new Vector3(4.0f, Random.Range(-0.6f, 1.1f), 0);
 				this.gameObject.transform.position = instantiatePosition;
-				GameObject clone = (GameObject)GameObject.Instantiate(prefab, instantiatePosition, this.gameObject.transform.rotation);
+				GameObject.Instantiate(this.scoreBonus, instantiatePosition, this.gameObject.transform.rotation);
 			}
 
 			if(randomBonus >= 2.1f && randomBonus <= 3.1f) {
-				GameObject prefab = this.lifesBonus;
 				Vector3 instantiatePosition = new Vector3(4.0f, Random.Range(-0.6f, 1.1f), 0);
 				this.gameObject.transform.position = instantiatePosition;
-				GameObject clone = (GameObject)GameObject.Instantiate(prefab, instantiatePosition, this.gameObject.transform.rotation);
+				GameObject.Instantiate(this.lifesBonus, instantiatePosition, this.gameObject.transform.rotation);
 			}
 
 			// The new delay is set before the flag clears, so the countdown restarts on the next
