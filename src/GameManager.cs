@@ -588,8 +588,7 @@ public class GameManager : MonoBehaviour
 			PlayerPrefs.SetFloat("ponyCoins", ponyCoins);
 			saveCoins = false;
 		}
-		// -1 is Unity's SleepTimeout.NeverSleep, which keeps the screen awake during play. It is
-		// reapplied every physics step.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen awake during play. It is reapplied every physics step.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 }

@@ -72,6 +72,11 @@ namespace UnityEngine
 		public static int sleepTimeout;
 	}
 
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
 	public static class Time
 	{
 		public const float fixedStep = 0.02f;
